@@ -209,6 +209,34 @@ namespace ICMPV50Lib
 		[global::System.Runtime.InteropServices.DispIdAttribute(-552)]
 		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		 public virtual extern void AboutBox();
+
+		public virtual extern void add_EchoReply(_DICMPv50Events_EchoReplyEventHandler handler);
+
+		public virtual extern void remove_EchoReply(_DICMPv50Events_EchoReplyEventHandler handler);
+
+		public virtual extern void add_OverFlow(_DICMPv50Events_OverFlowEventHandler handler);
+
+		public virtual extern void remove_OverFlow(_DICMPv50Events_OverFlowEventHandler handler);
+	}
+
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	[global::System.Runtime.InteropServices.GuidAttribute("0D63EB62-C7B1-4425-AFAF-2064651926C2")]
+	[global::System.Runtime.InteropServices.CoClassAttribute(typeof(ICMPClass))]
+	public interface ICMP : _DICMPv50, _DICMPv50Events_Event
+	{
+	}
+
+	[global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DICMPv50Events), typeof(_DICMPv50Events_EventProvider))]
+	[global::System.Runtime.InteropServices.ComVisible(false)]
+	public interface _DICMPv50Events_Event
+	{
+		void add_EchoReply(_DICMPv50Events_EchoReplyEventHandler handler);
+
+		void remove_EchoReply(_DICMPv50Events_EchoReplyEventHandler handler);
+
+		void add_OverFlow(_DICMPv50Events_OverFlowEventHandler handler);
+
+		void remove_OverFlow(_DICMPv50Events_OverFlowEventHandler handler);
 	}
 
 	/// <summary>

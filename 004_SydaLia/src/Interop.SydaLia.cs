@@ -1,6 +1,4 @@
-using ADODB;
 using ADOX;
-using MelmeDor;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;

@@ -115,6 +115,7 @@ namespace SydaLia
 		public virtual extern string get_JobSpecList();
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027086)]
 		public virtual extern void set_JobSpecList([MarshalAs(UnmanagedType.BStr), In, Out] ref string p0);
+		public virtual extern event __InventorySettings_ChangedEventHandler Changed;
 	}
 
 	/// <summary>

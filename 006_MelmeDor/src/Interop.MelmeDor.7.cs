@@ -139,6 +139,14 @@ namespace MelmeDor
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SearchMIBTree([In, Out, Optional, DefaultParameterValue(false)] ref bool Modal);
+        public virtual extern void add_OIDDoubleClick(__SingleMIBTree_OIDDoubleClickEventHandler handler);
+        public virtual extern void remove_OIDDoubleClick(__SingleMIBTree_OIDDoubleClickEventHandler handler);
+        public virtual extern void add_MouseDown(__SingleMIBTree_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(__SingleMIBTree_MouseDownEventHandler handler);
+        public virtual extern void add_SelectionChanged(__SingleMIBTree_SelectionChangedEventHandler handler);
+        public virtual extern void remove_SelectionChanged(__SingleMIBTree_SelectionChangedEventHandler handler);
+        public virtual extern void add_KeyPress(__SingleMIBTree_KeyPressEventHandler handler);
+        public virtual extern void remove_KeyPress(__SingleMIBTree_KeyPressEventHandler handler);
     }
 
     /// <summary>

@@ -7,21 +7,31 @@ namespace MelmeDor
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// This is the default class interface and declares no members. All calls go through MIBTable
-    /// instead.
-    /// </summary>
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("0D4357F5-60C5-41F2-8839-9712686B1DAB")]
-    public interface _MIBTable
-    {
-    }
-
-    /// <summary>
-    /// This is an empty event interface. It carries the same FHidden flag as MIBTable, so browsers
+    /// This is the event interface. It carries the same FHidden flag as MIBTable, so browsers
     /// of the type library do not list it.
     /// </summary>
     [ComImport, Guid("12190268-D01F-4CBE-B2BC-386CED6C7999"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComEventInterface(typeof(__MIBTable), typeof(__MIBTable_EventProvider))]
     public interface __MIBTable_Event
     {
+        void add_Active(__MIBTable_ActiveEventHandler handler);
+        void remove_Active(__MIBTable_ActiveEventHandler handler);
+        void add_Continue(__MIBTable_ContinueEventHandler handler);
+        void remove_Continue(__MIBTable_ContinueEventHandler handler);
+        void add_SelChange(__MIBTable_SelChangeEventHandler handler);
+        void remove_SelChange(__MIBTable_SelChangeEventHandler handler);
+        void add_MouseDown(__MIBTable_MouseDownEventHandler handler);
+        void remove_MouseDown(__MIBTable_MouseDownEventHandler handler);
+        void add_KeyPress(__MIBTable_KeyPressEventHandler handler);
+        void remove_KeyPress(__MIBTable_KeyPressEventHandler handler);
+        void add_KeyDown(__MIBTable_KeyDownEventHandler handler);
+        void remove_KeyDown(__MIBTable_KeyDownEventHandler handler);
+        void add_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler);
+        void remove_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler);
+        void add_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler);
+        void remove_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler);
+        void add_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler);
+        void remove_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler);
     }
 
     /// <summary>
@@ -308,5 +318,23 @@ namespace MelmeDor
         public virtual extern string get_CommunityReadWrite();
         [DispId(1745027157), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_CommunityReadWrite([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
+        public virtual extern void add_Active(__MIBTable_ActiveEventHandler handler);
+        public virtual extern void remove_Active(__MIBTable_ActiveEventHandler handler);
+        public virtual extern void add_Continue(__MIBTable_ContinueEventHandler handler);
+        public virtual extern void remove_Continue(__MIBTable_ContinueEventHandler handler);
+        public virtual extern void add_SelChange(__MIBTable_SelChangeEventHandler handler);
+        public virtual extern void remove_SelChange(__MIBTable_SelChangeEventHandler handler);
+        public virtual extern void add_MouseDown(__MIBTable_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(__MIBTable_MouseDownEventHandler handler);
+        public virtual extern void add_KeyPress(__MIBTable_KeyPressEventHandler handler);
+        public virtual extern void remove_KeyPress(__MIBTable_KeyPressEventHandler handler);
+        public virtual extern void add_KeyDown(__MIBTable_KeyDownEventHandler handler);
+        public virtual extern void remove_KeyDown(__MIBTable_KeyDownEventHandler handler);
+        public virtual extern void add_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler);
+        public virtual extern void remove_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler);
+        public virtual extern void add_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler);
+        public virtual extern void remove_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler);
+        public virtual extern void add_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler);
+        public virtual extern void remove_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler);
     }
 }

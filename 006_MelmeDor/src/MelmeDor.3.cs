@@ -6,9 +6,6 @@ namespace MelmeDor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     
-    using ADODB;
-    using MSXML2;
-    
     
     /// <summary>Class MIBTreeClass</summary>
     [Guid("7DBDAA7F-8F37-4AC6-A008-3D8A93FB4EAA")]
@@ -20,26 +17,27 @@ namespace MelmeDor
     {
         
         // Properties. 
-        [DispId(1745027088)]
-        public virtual extern bool Licensed { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027088)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027088)] [param: In, Out] set; 
-        }
+        [DispId(1745027088), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Licensed();
+        [DispId(1745027088), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Licensed([In, Out] ref bool p0);
         
         /// <summary>
         /// DispIds must match the registered type library exactly. The same member name has a
         /// different id on each class, for example DragMethod is 1745027087 here and 1745027075 on
         /// MIBTreeCommonClass, so ids cannot be copied between classes.
         /// </summary>
-        [DispId(1745027087)]
-        public virtual extern MIBSelectionType DragMethod
-        {
-            // [In, Out] on the setter value keeps the by-reference property-put convention the
-            // type library declares.
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027087)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027087)] [param: In, Out] set; 
-        }
+        // [In, Out] on the setter value keeps the by-reference property-put convention the
+        // type library declares.
+        [DispId(1745027087), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern MIBSelectionType get_DragMethod();
+        [DispId(1745027087), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_DragMethod([In, Out] ref MIBSelectionType p0);
         
-        [DispId(1745027082)]
-        public virtual extern bool OIDsVisible { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027082)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027082)] [param: In, Out] set; 
-        }
+        [DispId(1745027082), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_OIDsVisible();
+        [DispId(1745027082), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_OIDsVisible([In, Out] ref bool p0);
         
         /// <summary>
         /// The OID is passed by reference as an interface, so the control may replace the caller's
@@ -142,19 +140,19 @@ namespace MelmeDor
         public virtual extern void SearchMIBTree([In, Out, Optional, DefaultParameterValue(false)] ref bool Modal);
         
         // Properties. 
-        [DispId(1745027074)]
-        public virtual extern bool OIDsVisible { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027074)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027074)] [param: In, Out] set; 
-        }
+        [DispId(1745027074), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_OIDsVisible();
+        [DispId(1745027074), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_OIDsVisible([In, Out] ref bool p0);
         
         /// <summary>
         /// DispId 1745027075 here refers to a different member than 1745027075 on MIBXTreeClass.
         /// Ids are scoped to each interface.
         /// </summary>
-        [DispId(1745027075)]
-        public virtual extern MIBSelectionType DragMethod
-        {
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)] [param: In, Out] set; 
-        }
+        [DispId(1745027075), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern MIBSelectionType get_DragMethod();
+        [DispId(1745027075), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_DragMethod([In, Out] ref MIBSelectionType p0);
     }
     
     /// <summary>Class MIBXTreeClass</summary>
@@ -167,20 +165,23 @@ namespace MelmeDor
     {
         
         // Properties. 
-        [DispId(1745027079)]
-        public virtual extern bool Licensed { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027079)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027079)] [param: In, Out] set; 
-        }
+        [DispId(1745027079), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Licensed();
+        [DispId(1745027079), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Licensed([In, Out] ref bool p0);
         
         /// <summary>
         /// Both directions marshal as BStr, so a null string crosses as a null BSTR.
         /// </summary>
-        [DispId(1745027078)]
-        public virtual extern string MIBXFilename { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)] [param: In, Out, MarshalAs(UnmanagedType.BStr)] set; 
-        }
+        [DispId(1745027078), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_MIBXFilename();
+        [DispId(1745027078), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_MIBXFilename([In, Out, MarshalAs(UnmanagedType.BStr)] ref string p0);
         
-        [DispId(1745027075)]
-        public virtual extern bool OIDsVisible { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)] [param: In, Out] set; 
-        }
+        [DispId(1745027075), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_OIDsVisible();
+        [DispId(1745027075), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_OIDsVisible([In, Out] ref bool p0);
         
         /// <summary>
         /// Unlike MIBTreeClass, this returns a VARIANT rather than a BStr, so the result has to be
@@ -225,6 +226,14 @@ namespace MelmeDor
         /// </summary>
         [DispId(1610809381)]
         public virtual extern void SearchMIBTree();
+        public virtual extern void add_OIDDoubleClick(__MIBXTree_OIDDoubleClickEventHandler handler);
+        public virtual extern void remove_OIDDoubleClick(__MIBXTree_OIDDoubleClickEventHandler handler);
+        public virtual extern void add_MouseDown(__MIBXTree_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(__MIBXTree_MouseDownEventHandler handler);
+        public virtual extern void add_SelectionChanged(__MIBXTree_SelectionChangedEventHandler handler);
+        public virtual extern void remove_SelectionChanged(__MIBXTree_SelectionChangedEventHandler handler);
+        public virtual extern void add_KeyPress(__MIBXTree_KeyPressEventHandler handler);
+        public virtual extern void remove_KeyPress(__MIBXTree_KeyPressEventHandler handler);
     }
     
     /// <summary>Class ManageMIBsClass</summary>
@@ -237,16 +246,18 @@ namespace MelmeDor
     {
         
         // Properties. 
-        [DispId(1745027078)]
-        public virtual extern bool Licensed { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)] [param: In, Out] set; 
-        }
+        [DispId(1745027078), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool get_Licensed();
+        [DispId(1745027078), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Licensed([In, Out] ref bool p0);
         
         /// <summary>
         /// An Int32 property marshalled both ways. The shown code places no range check on it.
         /// </summary>
-        [DispId(1745027077)]
-        public virtual extern int Row { [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027077)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1745027077)] [param: In, Out] set; 
-        }
+        [DispId(1745027077), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int get_Row();
+        [DispId(1745027077), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Row([In, Out] ref int p0);
         
         [DispId(1610809364)]
         public virtual extern void Refresh();

@@ -378,6 +378,8 @@ namespace MelmeDor
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030007)]
         public virtual extern void Refresh();
+        public virtual extern void add_Changed(__Settings_ChangedEventHandler handler);
+        public virtual extern void remove_Changed(__Settings_ChangedEventHandler handler);
     }
 
 }

@@ -151,7 +151,7 @@ namespace MelmeDor
 		{
 			// Finalize is called directly and then suppressed, so the runtime does not run it a
 			// second time at collection.
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}
@@ -794,7 +794,7 @@ namespace MelmeDor
 		public void Dispose()
 		{
 			// Suppressed after the direct call so the finalizer does not run again.
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}
@@ -848,7 +848,7 @@ namespace MelmeDor
 		public void Dispose()
 		{
 			// Suppressed after the direct call so the finalizer does not run again.
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}
