@@ -92,8 +92,6 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 			Logger.LogMessage("Creating new instance of Task() object", Logger.Type.LogDebug, System.Reflection.MethodBase.GetCurrentMethod());
 			//Creating the new AST task
 			advTask = new Task();
-			// The default constructor sets an empty endpoint while the credential overload sets
-			// null, so callers may see either value.
 			DynamicEndpoint = "";
 		}
 
@@ -106,7 +104,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 			//Creating the new AST task
 			advTask = new Task();
 
-			DynamicEndpoint = null;
+			DynamicEndpoint = "";
 		}
 		#endregion
 
@@ -245,8 +243,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
 					try
 					{
-						// This call only validates the value; the original string, not the parsed
-						// number, is passed to the interpreter.
+						// This call only validates the value; the parsed number is passed to the
+						// interpreter below.
 						Convert.ToInt32(argValue);
 					}
 					catch
@@ -259,9 +257,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 						if (interpreter != null)
 						{
 							if (_compareType == "int")
-								interpreter.SetParameter(argKey, argValue);
+								interpreter.SetParameter(argKey, Convert.ToInt32(argValue));
 							else
-								interpreter.SetParameter(argKey, argValue, isArray);
+								interpreter.SetParameter(argKey, Convert.ToInt32(argValue), isArray);
 						}
 						else
 						{
@@ -441,7 +439,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 		/// </summary>
 		public string rePhraseAntlrError(string errorMessage)
 		{
-            string match1 = "line*:*:*";
+            string match1 = @"^line \d+:\d+:";
 
 		     MatchCollection mc1 = Regex.Matches(errorMessage, match1);
 

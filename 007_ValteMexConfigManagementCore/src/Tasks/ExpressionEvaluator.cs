@@ -4,7 +4,6 @@ using System.Linq;
 using ValteMex.ConfigManagement.Core.Tasks.AST;
 using ValteMex.Logging;
 using System.Reflection;
-using ValteMex.ConfigManagement.Core.GenericHelpers;
 
 namespace ValteMex.ConfigManagement.Core.Tasks
 {
@@ -12,7 +11,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	/// Visitor that reduces an expression tree to a value. Each node is evaluated on demand against
 	/// the task context, and functions are looked up through the interpreter.
 	/// </summary>
-	internal class ExpressionEvaluator : ASTNodeVisitor<Object>
+	internal class ExpressionEvaluator : DefaultASTNodeVisitor<Object>
 	{
 		private TaskContext context;
 		private TaskInterpreter interpreter;

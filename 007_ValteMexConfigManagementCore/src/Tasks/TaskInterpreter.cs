@@ -71,14 +71,14 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         }
 
         /// <summary>
-        /// Stores a single string rather than a list, and throws if the name is already present.
+        /// Stores a single value rather than a list, and throws if the name is already present.
         /// </summary>
-        public void SetParameter(string name, string value)
+        public void SetParameter(string name, object value)
         {
             parameters.Add(name, value);
         }
 
-        public void SetParameter(string name, string value, bool isList)
+        public void SetParameter<T>(string name, T value, bool isList)
         {
             object o;
             if (parameters.ContainsKey(name))
@@ -87,9 +87,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                 {
                     o = new object();
                     parameters.TryGetValue(name, out o);
-                    // The stored value must already be a List<string>; mixing with the
+                    // The stored value must already be a List<T>; mixing with the
                     // ManagementObject overload for one name makes this cast throw.
-                    List<string> items = (List<string>)o;
+                    List<T> items = (List<T>)o;
                     items.Add(value);
                 }
                 else
@@ -101,7 +101,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             }
             else
             {
-                var list = new List<string>();
+                var list = new List<T>();
                 list.Add(value);
                 parameters.Add(name, list);
             }
@@ -287,6 +287,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                         }
                         break;
                     case "Entity":
+                        context[varname] = val;
                         break;
                     default:
                         throw new Exception(String.Format("Cannot assign {0} of type {1} to variable {2} of type {3}.", val,
@@ -299,7 +300,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             if (assignmentStatement.LValue is PropertyExpression)
             {
                 var lhs = (PropertyExpression) assignmentStatement.LValue;
-                var obj = context[lhs.VariableName] as ManagementObject;
+                var obj = context[lhs.VariableName] as ManagementObject ?? (context[lhs.VariableName] as List<ManagementObject>)?.FirstOrDefault();
                 if (obj == null)
                 {
                     Logger.LogMessage("Variable {0} does not refer to a ManagementObject (AssignmentStatement)",
@@ -378,7 +379,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
         public override int Visit(OperationStatement operationStatement)
         {
-            var obj = context[operationStatement.VariableName] as ManagementObject;
+            var obj = context[operationStatement.VariableName] as ManagementObject ?? (context[operationStatement.VariableName] as List<ManagementObject>)?.FirstOrDefault();
             if (obj == null)
             {
                 Logger.LogMessage("Variable {0} does not refer to a ManagementObject (OperationStatement)", Logger.Type.LogError, MethodInfo.GetCurrentMethod());
@@ -429,9 +430,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         }
 
         /// <summary>
-        /// A variable runs from "@" up to the first whitespace, "(", "|" or "}".
+        /// A variable is "@name" with any ".Property" parts; the text after it stays.
         /// </summary>
-        static Regex expressionFinder = new Regex(@"(\@[^(\s|\}]+)");
+        static Regex expressionFinder = new Regex(@"(\@\w+(\.\w+)*)");
 
         /// <summary>
         /// Each match is parsed and evaluated as an expression and replaced by its string form; any

@@ -241,10 +241,10 @@ namespace ValteMex.InformationService.Core
             {
                 foreach (var verb in entity.Verbs)
                 {
-                    // preserveRefs is true when the attribute is missing, empty or "False", and
-                    // false for any other value, "True" included.
-                    bool preserveRefs = string.IsNullOrEmpty(verb.PreserveRefs) ||
-                    verb.PreserveRefs.Equals("False", StringComparison.OrdinalIgnoreCase);
+                    // preserveRefs is false when the attribute is missing, empty or "False", and
+                    // true for any other value, "True" included.
+                    bool preserveRefs = !(string.IsNullOrEmpty(verb.PreserveRefs) ||
+                    verb.PreserveRefs.Equals("False", StringComparison.OrdinalIgnoreCase));
                     // Verbs with no method name or no code-behind are left out of the cache.
                     if (!string.IsNullOrEmpty(verb.MethodName) && !string.IsNullOrEmpty(verb.CodeBehind))
                         _verbCache.RegisterVerb(entity.FullName, verb.Name, verb.MethodName, verb.CodeBehind, preserveRefs);

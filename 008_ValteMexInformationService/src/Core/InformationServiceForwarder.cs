@@ -133,7 +133,7 @@ namespace ValteMex.InformationService.Core
 
 				// strip off the root envelope, body, QueryXmlResponse, and QueryXmlResult elements
 				// this will give us access to the content of the "queryResult" element
-				XPathNavigator mainBody = doc.CreateNavigator().SelectSingleNode("/*/*");
+				XPathNavigator mainBody = doc.CreateNavigator().SelectSingleNode("/*/*/*/*");
 
 				if (mainBody == null)
 				{

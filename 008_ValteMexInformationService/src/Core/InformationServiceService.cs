@@ -7,6 +7,7 @@ namespace ValteMex.InformationService.Core
     using System.Reflection;
     using System.Security.Cryptography.X509Certificates;
     using System.ServiceModel;
+    using System.ServiceModel.Description;
     using System.ServiceModel.Dispatcher;
     using System.ServiceModel.Security;
     using System.Web.Security;

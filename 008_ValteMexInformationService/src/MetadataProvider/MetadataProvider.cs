@@ -67,6 +67,14 @@ namespace ValteMex.InformationService.MetadataProvider
 			}
 		}
 
+		/// <summary>
+		/// The instance type of the metadata rows that describe the given entity's members.
+		/// </summary>
+		internal static string ConstructInstanceType(Schema.EntityType entity)
+		{
+			return "Metadata.Property";
+		}
+
 		public override IEnumerable<Schema.Property> GetEntityColumns(string entityName)
 		{
 			throw new System.InvalidOperationException("Metadata provider does not support dynamic schema generation");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ValteMex.Data.Query;
 using ValteMex.Data.Query.PhysicalQueryPlan;
 using ValteMex.Data.SWQL.AST;
+using Tuple = ValteMex.Data.Query.Tuple;
 
 
 namespace ValteMex.InformationService.MetadataProvider

@@ -85,11 +85,11 @@ namespace ValteMex.InformationService.MetadataProvider
 
         public override IEnumerator<Tuple> GetEnumerator()
         {
-            foreach (Property property in properties)
+            foreach (Property property in coll)
             {
                 // Sized by the number of properties, not by the number of requested columns; with
                 // 3 properties and 5 columns it has 3 slots.
-                Tuple t = new Tuple(properties.Count);
+                Tuple t = new Tuple(fieldMetadata);
                 int i = 0;
                 foreach (PropertyID p in propertyIDs)
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ValteMex.Data.Query;
 using ValteMex.Data.Entity.SchemaModel;
 using ValteMex.Data.SWQL.AST;
+using Tuple = ValteMex.Data.Query.Tuple;
 
 namespace ValteMex.InformationService.MetadataProvider
 {
@@ -82,7 +83,7 @@ namespace ValteMex.InformationService.MetadataProvider
                                 tuple[i] = (object)relationship.DisplayName ?? DBNull.Value;
                                 break;
                             case PropertyID.InstanceType:
-                                tuple[i] = "Metadata.RelationshipReferencesSourceEntity";
+                                tuple[i] = "Metadata.RelationshipReferencesStartEntity";
                                 break;
                             case PropertyID.EntityName:
                                 tuple[i] = relationship.Source.EntityTypeName;

@@ -6,6 +6,7 @@ using ValteMex.Data.Entity.SchemaModel;
 using ValteMex.Data.Query;
 using ValteMex.Data.SWQL;
 using ValteMex.Data.SWQL.AST;
+using Tuple = ValteMex.Data.Query.Tuple;
 
 namespace ValteMex.InformationService.MetadataProvider
 {
@@ -59,10 +60,10 @@ namespace ValteMex.InformationService.MetadataProvider
                             case PropertyID.Description:
                                 // Missing text is reported as DBNull rather than null so the query
                                 // layer sees a SQL-style null.
-                                tuple[i] = gr.Description ?? DBNull.Value;
+                                tuple[i] = (object)gr.Description ?? DBNull.Value;
                                 break;
                             case PropertyID.DisplayName:
-                                tuple[i] = gr.DisplayName ?? DBNull.Value;
+                                tuple[i] = (object)gr.DisplayName ?? DBNull.Value;
                                 break;
                             case PropertyID.InstanceType:
                                 tuple[i] = "Metadata.RelationshipReferencesTargetEntity";

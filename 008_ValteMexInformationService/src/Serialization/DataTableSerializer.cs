@@ -10,13 +10,11 @@ using System.Xml;
 namespace ValteMex.InformationService.Serialization
 {
     /// <summary>
-    /// Turns the first SELECT of a query into a DataTable, one row per result. Keeps the table in a
-    /// field, so one instance must not serialize two queries at once.
+    /// Turns the first SELECT of a query into a DataTable, one row per result. Each call builds its
+    /// own table, so one instance may serialize concurrent queries.
     /// </summary>
     class DataTableSerializer : IDataSerializer, ISerializationCallback
     {
-        DataTable table;
-
         public Type DataType
         {
             get { return typeof(DataTable); }
@@ -24,7 +22,7 @@ namespace ValteMex.InformationService.Serialization
 
         public object Serialize(QueryExpr query, ISchema schema, IQueryResultReader reader)
         {
-            table = new DataTable("References");
+            DataTable table = new DataTable("References");
 
             SelectStatement select = query.SelectStatements[0];
             int fieldCount = reader.FieldCount;

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Globalization;
 using ValteMex.Data.Query;
 using ValteMex.Data.Query.PhysicalQueryPlan;
-using ValteMex.InformationService.Schema;
 
 namespace ValteMex.InformationService.Serialization
 {

@@ -127,7 +127,7 @@ namespace ValteMex.InformationService.Serialization
                         string value;
 
                         DateTimeKind kind;
-                        if (kindCache.TryGetValue(i, out kind))
+                        if (kindCache.TryGetValue(i, out kind) && colValue != DBNull.Value)
                         {
                             DateTime date = (DateTime)colValue;
                                                         

@@ -17,7 +17,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.AST
 
         public override string ToString()
         {
-            return string.Format("{0} = {1}", ArgSpec);
+            return string.Format("{0}", ArgSpec);
         }
 
         /// <summary>

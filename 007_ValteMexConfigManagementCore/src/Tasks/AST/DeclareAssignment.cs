@@ -17,7 +17,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.AST
 
         public override string ToString()
         {
-            return string.Format("assign( {0} ; {1} ; {2} \n\t{3}", ArgumentStatement);
+            return string.Format("{0}", ArgumentStatement);
         }
 
         public override T Accept<T>(ASTNodeVisitor<T> visitor)

@@ -116,7 +116,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSCRIPT() // throws RecognitionException [2]
 	{
 		int type = SCRIPT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("script"); 
 
@@ -129,7 +129,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mCREATE() // throws RecognitionException [2]
 	{
 		int type = CREATE;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("create"); 
 
@@ -142,7 +142,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mFOREACH() // throws RecognitionException [2]
 	{
 		int type = FOREACH;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("foreach"); 
 
@@ -155,7 +155,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mIN() // throws RecognitionException [2]
 	{
 		int type = IN;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("in"); 
 
@@ -168,7 +168,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mDOT() // throws RecognitionException [2]
 	{
 		int type = DOT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('.'); 
 
@@ -181,7 +181,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mEQUALS() // throws RecognitionException [2]
 	{
 		int type = EQUALS;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('='); 
 
@@ -194,7 +194,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mCOLON() // throws RecognitionException [2]
 	{
 		int type = COLON;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match(':'); 
 
@@ -207,7 +207,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSEMI() // throws RecognitionException [2]
 	{
 		int type = SEMI;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match(';'); 
 
@@ -220,7 +220,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mCOMMA() // throws RecognitionException [2]
 	{
 		int type = COMMA;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match(','); 
 
@@ -233,7 +233,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mIF() // throws RecognitionException [2]
 	{
 		int type = IF;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("if"); 
 
@@ -246,7 +246,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mELSE() // throws RecognitionException [2]
 	{
 		int type = ELSE;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("else"); 
 
@@ -259,7 +259,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mLIST() // throws RecognitionException [2]
 	{
 		int type = LIST;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("[]"); 
 
@@ -272,7 +272,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mFOR() // throws RecognitionException [2]
 	{
 		int type = FOR;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("for"); 
 
@@ -285,7 +285,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mMULT() // throws RecognitionException [2]
 	{
 		int type = MULT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('*'); 
 
@@ -298,7 +298,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mDIV() // throws RecognitionException [2]
 	{
 		int type = DIV;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('/'); 
 
@@ -311,7 +311,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mPLUS() // throws RecognitionException [2]
 	{
 		int type = PLUS;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('+'); 
 
@@ -324,7 +324,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mMINUS() // throws RecognitionException [2]
 	{
 		int type = MINUS;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('-'); 
 
@@ -337,7 +337,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mNATIVECMD() // throws RecognitionException [2]
 	{
 		int type = NATIVECMD;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("cli"); 
 
@@ -350,7 +350,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mINT() // throws RecognitionException [2]
 	{
 		int type = INT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("int"); 
 
@@ -363,7 +363,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSTRING() // throws RecognitionException [2]
 	{
 		int type = STRING;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("string"); 
 
@@ -376,7 +376,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mOPERATION() // throws RecognitionException [2]
 	{
 		int type = OPERATION;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("exec"); 
 
@@ -389,7 +389,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__50() // throws RecognitionException [2]
 	{
 		int type = T__50;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('{'); 
 
@@ -402,7 +402,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__51() // throws RecognitionException [2]
 	{
 		int type = T__51;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('}'); 
 
@@ -415,7 +415,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__52() // throws RecognitionException [2]
 	{
 		int type = T__52;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('('); 
 
@@ -428,7 +428,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__53() // throws RecognitionException [2]
 	{
 		int type = T__53;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match(')'); 
 
@@ -441,7 +441,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__54() // throws RecognitionException [2]
 	{
 		int type = T__54;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("++"); 
 
@@ -454,7 +454,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__55() // throws RecognitionException [2]
 	{
 		int type = T__55;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("--"); 
 
@@ -467,7 +467,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__56() // throws RecognitionException [2]
 	{
 		int type = T__56;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('@'); 
 
@@ -480,7 +480,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__57() // throws RecognitionException [2]
 	{
 		int type = T__57;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("contains"); 
 
@@ -493,7 +493,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__58() // throws RecognitionException [2]
 	{
 		int type = T__58;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("startswith"); 
 
@@ -506,7 +506,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__59() // throws RecognitionException [2]
 	{
 		int type = T__59;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("endswith"); 
 
@@ -519,7 +519,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__60() // throws RecognitionException [2]
 	{
 		int type = T__60;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("containsexact"); 
 
@@ -532,7 +532,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__61() // throws RecognitionException [2]
 	{
 		int type = T__61;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("startswithexact"); 
 
@@ -545,7 +545,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__62() // throws RecognitionException [2]
 	{
 		int type = T__62;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("endswithexact"); 
 
@@ -558,7 +558,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__63() // throws RecognitionException [2]
 	{
 		int type = T__63;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("<="); 
 
@@ -571,7 +571,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__64() // throws RecognitionException [2]
 	{
 		int type = T__64;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match(">="); 
 
@@ -584,7 +584,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__65() // throws RecognitionException [2]
 	{
 		int type = T__65;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("=="); 
 
@@ -597,7 +597,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__66() // throws RecognitionException [2]
 	{
 		int type = T__66;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match("!="); 
 
@@ -610,7 +610,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__67() // throws RecognitionException [2]
 	{
 		int type = T__67;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('<'); 
 
@@ -623,7 +623,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mT__68() // throws RecognitionException [2]
 	{
 		int type = T__68;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('>'); 
 
@@ -636,7 +636,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSCRIPT_START() // throws RecognitionException [2]
 	{
 		int type = SCRIPT_START;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 	    {
@@ -684,7 +684,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mENTITYIDENT() // throws RecognitionException [2]
 	{
 		int type = ENTITYIDENT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	        int cnt2 = 0;
 	        while (true) 
@@ -723,7 +723,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mIDENT() // throws RecognitionException [2]
 	{
 		int type = IDENT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 	    {
@@ -782,7 +782,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mNUM_INT() // throws RecognitionException [2]
 	{
 		int type = NUM_INT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 
@@ -827,7 +827,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mNUM_FLOAT() // throws RecognitionException [2]
 	{
 		int type = NUM_FLOAT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 
@@ -881,7 +881,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mQUOTED_STRING() // throws RecognitionException [2]
 	{
 		int type = QUOTED_STRING ;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	    	Match('\''); 
 
@@ -900,7 +900,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	                {
 	                	int LiteralText1Start4116 = CharIndex;
 	                	mLiteralText(); 
-	                	IToken LiteralText1 = new CommonToken(input, Token.INVALID_TOKEN_TYPE, Token.DEFAULT_CHANNEL, LiteralText1Start4116, CharIndex-1);
+	                	IToken LiteralText1 = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, LiteralText1Start4116, CharIndex-1);
 	                	Text = LiteralText1.Text;
 
 	                }
@@ -943,7 +943,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	        	        {
 	        	        	int LiteralText2Start4180 = CharIndex;
 	        	        	mLiteralText(); 
-	        	        	IToken LiteralText2 = new CommonToken(input, Token.INVALID_TOKEN_TYPE, Token.DEFAULT_CHANNEL, LiteralText2Start4180, CharIndex-1);
+	        	        	IToken LiteralText2 = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, LiteralText2Start4180, CharIndex-1);
 	        	        	Text += LiteralText2.Text;
 
 	        	        }
@@ -1015,7 +1015,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mNATIVE_BLOCK() // throws RecognitionException [2]
 	{
 		int type = NATIVE_BLOCK;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 	        IToken s = null;
 	        IToken r = null;
@@ -1053,7 +1053,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	    	        	{
 	    	        		int sStart4335 = CharIndex;
 	    	        		mNativeChunk(); 
-	    	        		s = new CommonToken(input, Token.INVALID_TOKEN_TYPE, Token.DEFAULT_CHANNEL, sStart4335, CharIndex-1);
+	    	        		s = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, sStart4335, CharIndex-1);
 	    	        		Text = s.Text; 
 
 	    	        	}
@@ -1089,7 +1089,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	    	        	{
 	    	        		int rStart4400 = CharIndex;
 	    	        		mSingleNativeStart(); 
-	    	        		r = new CommonToken(input, Token.INVALID_TOKEN_TYPE, Token.DEFAULT_CHANNEL, rStart4400, CharIndex-1);
+	    	        		r = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, rStart4400, CharIndex-1);
 	    	        		Text = r.Text; 
 
 	    	        	}
@@ -1107,7 +1107,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	    	        	        {
 	    	        	        	int sStart4417 = CharIndex;
 	    	        	        	mSingleLineNativeChunk(); 
-	    	        	        	s = new CommonToken(input, Token.INVALID_TOKEN_TYPE, Token.DEFAULT_CHANNEL, sStart4417, CharIndex-1);
+	    	        	        	s = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, sStart4417, CharIndex-1);
 	    	        	        	Text += s.Text; 
 
 	    	        	        }
@@ -1343,7 +1343,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mMULTI_COMMENT() // throws RecognitionException [2]
 	{
 		int type = MULTI_COMMENT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 	    {
@@ -1417,7 +1417,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSINGLE_COMMENT() // throws RecognitionException [2]
 	{
 		int type = SINGLE_COMMENT;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		
 
 	    {
@@ -1524,7 +1524,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mSingleLineWS() // throws RecognitionException [2]
 	{
 		int type = SingleLineWS;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		int cnt24 = 0;
 
 	    {
@@ -1567,7 +1567,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 
 	        }
 
-	    channel = HIDDEN;
+	    channel = Hidden;
 
 			state.type = type; 
 	        state.channel = channel;
@@ -1580,7 +1580,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	public void mWS() // throws RecognitionException [2]
 	{
 		int type = WS;
-		int channel = DEFAULT_TOKEN_CHANNEL;
+		int channel = DefaultTokenChannel;
 		int cnt25 = 0;
 
 	    {
@@ -1643,7 +1643,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 
 	        }
 
-	    channel = HIDDEN;
+	    channel = Hidden;
 
 			state.type = type; 
 	        state.channel = channel;
@@ -2008,7 +2008,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
     static readonly char[] DFA12_max = DFA.UnpackEncodedStringToUnsignedChars(DFA12_maxS);
     static readonly short[] DFA12_accept = DFA.UnpackEncodedString(DFA12_acceptS);
     static readonly short[] DFA12_special = DFA.UnpackEncodedString(DFA12_specialS);
-    static readonly short[][] DFA12_transition = DFA.UnpackEncodedStringArray(DFA12_transitionS);
+    static readonly short[][] DFA12_transition = System.Array.ConvertAll(DFA12_transitionS, DFA.UnpackEncodedString);
 
     protected class DFA12 : DFA
     {
@@ -2028,6 +2028,12 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
         override public string Description
     	{
 	        get { return "310:1: NATIVE_BLOCK : ( NATIVECMD ( WS )* '{' (s= NativeChunk ) '}' | NATIVECMD ( SingleLineWS )* (r= SingleNativeStart ) (s= SingleLineNativeChunk )? NEWLINE );"; }
+	    }
+	    public override int Predict(IIntStream input)
+	    {
+	        int i = 4;
+	        while (" \t\r\n".IndexOf((char)input.LA(i)) >= 0) i++;
+	        return input.LA(i) == '{' ? 1 : 2;
 	    }
 
 	}
@@ -2191,7 +2197,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
     static readonly char[] DFA25_max = DFA.UnpackEncodedStringToUnsignedChars(DFA25_maxS);
     static readonly short[] DFA25_accept = DFA.UnpackEncodedString(DFA25_acceptS);
     static readonly short[] DFA25_special = DFA.UnpackEncodedString(DFA25_specialS);
-    static readonly short[][] DFA25_transition = DFA.UnpackEncodedStringArray(DFA25_transitionS);
+    static readonly short[][] DFA25_transition = System.Array.ConvertAll(DFA25_transitionS, DFA.UnpackEncodedString);
 
     protected class DFA25 : DFA
     {
@@ -2211,6 +2217,39 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
         override public string Description
     	{
 	        get { return "1:1: Tokens : ( SCRIPT | CREATE | FOREACH | IN | DOT | EQUALS | COLON | SEMI | COMMA | IF | ELSE | LIST | FOR | MULT | DIV | PLUS | MINUS | NATIVECMD | INT | STRING | OPERATION | T__50 | T__51 | T__52 | T__53 | T__54 | T__55 | T__56 | T__57 | T__58 | T__59 | T__60 | T__61 | T__62 | T__63 | T__64 | T__65 | T__66 | T__67 | T__68 | SCRIPT_START | ENTITYIDENT | IDENT | NUM_INT | NUM_FLOAT | QUOTED_STRING | NATIVE_BLOCK | MULTI_COMMENT | SINGLE_COMMENT | SingleLineWS | WS );"; }
+	    }
+	    Action[] rules;
+	    static readonly System.Collections.Generic.Dictionary<int, bool[]> failsOnFirstChar = new System.Collections.Generic.Dictionary<int, bool[]>();
+	    // Longest match over the token rules, the earlier rule winning a tie; ".Name(" after "@var" is a method call (DOT).
+	    public override int Predict(IIntStream input)
+	    {
+	        ConfigManagementTasksLexer lexer = (ConfigManagementTasksLexer)recognizer;
+	        if (rules == null)
+	            rules = Array.ConvertAll(Description.Substring(Description.IndexOf('(') + 1).TrimEnd(')', ';', ' ').Split('|'), n => (Action)Delegate.CreateDelegate(typeof(Action), lexer, "m" + n.Trim()));
+	        string text = lexer.state.text;
+	        IToken token = lexer.state.token;
+	        int start = input.Index, end = start, best = 0;
+	        bool[] fails;
+	        lock (failsOnFirstChar)
+	            if (!failsOnFirstChar.TryGetValue(input.LA(1), out fails))
+	                failsOnFirstChar[input.LA(1)] = fails = new bool[rules.Length];
+	        for (int alt = 1; alt <= rules.Length; alt++)
+	        {
+	            if (fails[alt - 1])
+	                continue;
+	            int mark = input.Mark();
+	            try { rules[alt - 1](); if (input.Index > end) { end = input.Index; best = alt; } }
+	            catch (RecognitionException e) { fails[alt - 1] = e.Index == start; }
+	            input.Rewind(mark);
+	            lexer.state.text = text;
+	            lexer.state.token = token;
+	        }
+	        if (best == 0)
+	            NoViableAlt(0, input);
+	        int i = end - start + 1, j = -1;
+	        while (input.LA(i) == ' ' || input.LA(i) == '\t') i++;
+	        while (input.LA(j) == '_' || char.IsLetterOrDigit((char)input.LA(j))) j--;
+	        return best == 42 && input.LA(i) == '(' && input.LA(j) == '@' ? 5 : best;
 	    }
 
 	}

@@ -6,7 +6,7 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
+using Stack 		= System.Collections.Stack;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -138,10 +138,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 
 
 
-    public class task_return : ParserRuleReturnScope
+    public class task_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -165,11 +165,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:52:4: progblock
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_progblock_in_task278);
 		    	progblock1 = progblock();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, progblock1.Tree);
 
 		    }
@@ -193,10 +193,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     }
 
 
-    public class progblock_return : ParserRuleReturnScope
+    public class progblock_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -230,16 +230,16 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:56:5: argumentSpecs '{' ( statements ) '}'
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_argumentSpecs_in_progblock299);
 		    	argumentSpecs2 = argumentSpecs();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, argumentSpecs2.Tree);
 		    	char_literal3=(IToken)Match(input,50,FOLLOW_50_in_progblock301);
 		    	PushFollow(FOLLOW_statements_in_progblock304);
 		    	statements4 = statements();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, statements4.Tree);
 		    	char_literal5=(IToken)Match(input,51,FOLLOW_51_in_progblock306);
 
@@ -264,10 +264,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "progblock"
 
 
-    public class argumentSpecs_return : ParserRuleReturnScope
+    public class argumentSpecs_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -311,7 +311,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_52.Add(char_literal7);
 		    	PushFollow(FOLLOW_argumentSpec_in_argumentSpecs322);
 		    	argumentSpec8 = argumentSpec();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_argumentSpec.Add(argumentSpec8.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:62:21: ( COMMA argumentSpec )*
 		    	while (true)
@@ -334,7 +334,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	    stream_COMMA.Add(COMMA9);
 		    	    PushFollow(FOLLOW_argumentSpec_in_argumentSpecs327);
 		    	    argumentSpec10 = argumentSpec();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    stream_argumentSpec.Add(argumentSpec10.Tree);
 		    	}
 
@@ -348,13 +348,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 62:49: -> ^( SCRIPT ( argumentSpec )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(adaptor.Create(SCRIPT, "SCRIPT"), root_1);
 
-		    	    while ( stream_argumentSpec.HasNext() )
+		    	    while ( stream_argumentSpec.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_argumentSpec.NextTree());
 
@@ -382,10 +382,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "argumentSpecs"
 
 
-    public class argumentSpec_return : ParserRuleReturnScope
+    public class argumentSpec_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -506,15 +506,15 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	    case 1:
     	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:66:4: typename variable
     	        {
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
 
     	        	PushFollow(FOLLOW_typename_in_argumentSpec353);
     	        	typename12 = typename();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	adaptor.AddChild(root_0, typename12.Tree);
     	        	PushFollow(FOLLOW_variable_in_argumentSpec355);
     	        	variable13 = variable();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	adaptor.AddChild(root_0, variable13.Tree);
     	        	if (((progblock_scope)progblock_stack.Peek()).symbols.Contains((variable13!=null?input.ToString((IToken)variable13.Start,(IToken)variable13.Stop):null))) 
     	        	{
@@ -527,18 +527,18 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	    case 2:
     	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:70:4: typename LIST variable
     	        {
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
 
     	        	PushFollow(FOLLOW_typename_in_argumentSpec363);
     	        	typename15 = typename();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	adaptor.AddChild(root_0, typename15.Tree);
     	        	LIST14=(IToken)Match(input,LIST,FOLLOW_LIST_in_argumentSpec365);
     	        	LIST14_tree = (object)adaptor.Create(LIST14);
     	        	adaptor.AddChild(root_0, LIST14_tree);
     	        	PushFollow(FOLLOW_variable_in_argumentSpec367);
     	        	variable16 = variable();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	adaptor.AddChild(root_0, variable16.Tree);
     	        	if (((progblock_scope)progblock_stack.Peek()).symbols.Contains((variable16!=null?input.ToString((IToken)variable16.Start,(IToken)variable16.Stop):null))) 
     	        	{
@@ -565,10 +565,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "argumentSpec"
 
 
-    public class argumentStatement_return : ParserRuleReturnScope
+    public class argumentStatement_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -592,13 +592,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:75:4: ( argumentSpec )
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:75:5: argumentSpec
 		    	{
 		    		PushFollow(FOLLOW_argumentSpec_in_argumentStatement382);
 		    		argumentSpec17 = argumentSpec();
-		    		state.followingStackPointer--;
+		    		state._fsp--;
 		    		adaptor.AddChild(root_0, argumentSpec17.Tree);
 
 		    	}
@@ -621,10 +621,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "argumentStatement"
 
 
-    public class typename_return : ParserRuleReturnScope
+    public class typename_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -683,7 +683,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	    case 1:
     	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:79:4: IDENT ENTITYIDENT
     	        {
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
 
     	        	IDENT18=(IToken)Match(input,IDENT,FOLLOW_IDENT_in_typename392);
     	        	IDENT18_tree = (object)adaptor.Create(IDENT18);
@@ -697,7 +697,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	    case 2:
     	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:80:4: INT
     	        {
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
 
     	        	INT20=(IToken)Match(input,INT,FOLLOW_INT_in_typename401);
     	        	INT20_tree = (object)adaptor.Create(INT20);
@@ -708,7 +708,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	    case 3:
     	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:81:4: STRING
     	        {
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
 
     	        	STRING21=(IToken)Match(input,STRING,FOLLOW_STRING_in_typename406);
     	        	STRING21_tree = (object)adaptor.Create(STRING21);
@@ -733,10 +733,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "typename"
 
 
-    public class statements_return : ParserRuleReturnScope
+    public class statements_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -778,7 +778,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:85:4: statement
 		    	    PushFollow(FOLLOW_statement_in_statements418);
 		    	    statement22 = statement();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    stream_statement.Add(statement22.Tree);
 		    	}
 
@@ -790,13 +790,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 85:16: -> ^( STATEMENTS ( statement )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(adaptor.Create(STATEMENTS, "STATEMENTS"), root_1);
 
-		    	    while ( stream_statement.HasNext() )
+		    	    while ( stream_statement.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_statement.NextTree());
 
@@ -824,10 +824,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "statements"
 
 
-    public class statement_return : ParserRuleReturnScope
+    public class statement_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -871,11 +871,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 1:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:88:2: loop
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_loop_in_statement439);
         	        	loop23 = loop();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, loop23.Tree);
 
         	        }
@@ -883,11 +883,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 2:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:89:4: assignment
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_assignment_in_statement444);
         	        	assignment24 = assignment();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, assignment24.Tree);
 
         	        }
@@ -895,11 +895,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 3:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:90:4: operation
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_operation_in_statement449);
         	        	operation25 = operation();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, operation25.Tree);
 
         	        }
@@ -907,11 +907,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 4:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:91:4: block
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_block_in_statement454);
         	        	block26 = block();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, block26.Tree);
 
         	        }
@@ -919,11 +919,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 5:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:92:4: native
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_native_in_statement459);
         	        	@native27 = native();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, @native27.Tree);
 
         	        }
@@ -931,11 +931,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 6:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:93:4: conditional
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_conditional_in_statement464);
         	        	conditional28 = conditional();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, conditional28.Tree);
 
         	        }
@@ -943,11 +943,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 7:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:94:4: forLoop
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_forLoop_in_statement469);
         	        	forLoop29 = forLoop();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, forLoop29.Tree);
 
         	        }
@@ -955,11 +955,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 8:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:96:4: argumentStatement
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_argumentStatement_in_statement474);
         	        	argumentStatement30 = argumentStatement();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, argumentStatement30.Tree);
 
         	        }
@@ -981,10 +981,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "statement"
 
 
-    public class assignment_return : ParserRuleReturnScope
+    public class assignment_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1098,13 +1098,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        {
     	        	PushFollow(FOLLOW_variable_in_assignment488);
     	        	variable31 = variable();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_variable.Add(variable31.Tree);
     	        	EQUALS33=(IToken)Match(input,EQUALS,FOLLOW_EQUALS_in_assignment490); 
     	        	stream_EQUALS.Add(EQUALS33);
     	        	PushFollow(FOLLOW_expression_in_assignment492);
     	        	expression32 = expression();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_expression.Add(expression32.Tree);
     	        	if (!((progblock_scope)progblock_stack.Peek()).symbols.Contains((variable31!=null?input.ToString((IToken)variable31.Start,(IToken)variable31.Stop):null)))
     	        	{
@@ -1118,10 +1118,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        	retval.Tree = root_0;
     	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
     	        	// 101:3: -> ^( EQUALS variable expression )
     	        	{
-    	        	    object root_1 = (object)adaptor.GetNilNode();
+    	        	    object root_1 = (object)adaptor.Nil();
     	        	    root_1 = (object)adaptor.BecomeRoot(stream_EQUALS.NextNode(), root_1);
 
     	        	    adaptor.AddChild(root_1, stream_variable.NextTree());
@@ -1138,13 +1138,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        {
     	        	PushFollow(FOLLOW_argumentStatement_in_assignment511);
     	        	argumentStatement34 = argumentStatement();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_argumentStatement.Add(argumentStatement34.Tree);
     	        	EQUALS35=(IToken)Match(input,EQUALS,FOLLOW_EQUALS_in_assignment513); 
     	        	stream_EQUALS.Add(EQUALS35);
     	        	PushFollow(FOLLOW_expression_in_assignment515);
     	        	expression36 = expression();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_expression.Add(expression36.Tree);
 
 
@@ -1154,10 +1154,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        	retval.Tree = root_0;
     	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
     	        	// 103:3: -> ^( EQUALS argumentStatement expression )
     	        	{
-    	        	    object root_1 = (object)adaptor.GetNilNode();
+    	        	    object root_1 = (object)adaptor.Nil();
     	        	    root_1 = (object)adaptor.BecomeRoot(stream_EQUALS.NextNode(), root_1);
 
     	        	    adaptor.AddChild(root_1, stream_argumentStatement.NextTree());
@@ -1174,13 +1174,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        {
     	        	PushFollow(FOLLOW_propertyExpression_in_assignment531);
     	        	propertyExpression38 = propertyExpression();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_propertyExpression.Add(propertyExpression38.Tree);
     	        	EQUALS37=(IToken)Match(input,EQUALS,FOLLOW_EQUALS_in_assignment533); 
     	        	stream_EQUALS.Add(EQUALS37);
     	        	PushFollow(FOLLOW_expression_in_assignment535);
     	        	expression41 = expression();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_expression.Add(expression41.Tree);
 
 
@@ -1190,10 +1190,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        	retval.Tree = root_0;
     	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
     	        	// 105:3: -> ^( EQUALS propertyExpression expression )
     	        	{
-    	        	    object root_1 = (object)adaptor.GetNilNode();
+    	        	    object root_1 = (object)adaptor.Nil();
     	        	    root_1 = (object)adaptor.BecomeRoot(stream_EQUALS.NextNode(), root_1);
 
     	        	    adaptor.AddChild(root_1, stream_propertyExpression.NextTree());
@@ -1210,7 +1210,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        {
     	        	PushFollow(FOLLOW_variable_in_assignment550);
     	        	variable42 = variable();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_variable.Add(variable42.Tree);
     	        	char_literal39=(IToken)Match(input,54,FOLLOW_54_in_assignment552); 
     	        	stream_54.Add(char_literal39);
@@ -1222,10 +1222,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        	retval.Tree = root_0;
     	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
     	        	// 107:3: -> ^( '++' variable )
     	        	{
-    	        	    object root_1 = (object)adaptor.GetNilNode();
+    	        	    object root_1 = (object)adaptor.Nil();
     	        	    root_1 = (object)adaptor.BecomeRoot(stream_54.NextNode(), root_1);
 
     	        	    adaptor.AddChild(root_1, stream_variable.NextTree());
@@ -1241,7 +1241,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        {
     	        	PushFollow(FOLLOW_variable_in_assignment565);
     	        	variable43 = variable();
-    	        	state.followingStackPointer--;
+    	        	state._fsp--;
     	        	stream_variable.Add(variable43.Tree);
     	        	char_literal40=(IToken)Match(input,55,FOLLOW_55_in_assignment567); 
     	        	stream_55.Add(char_literal40);
@@ -1253,10 +1253,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     	        	retval.Tree = root_0;
     	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-    	        	root_0 = (object)adaptor.GetNilNode();
+    	        	root_0 = (object)adaptor.Nil();
     	        	// 109:3: -> ^( '--' variable )
     	        	{
-    	        	    object root_1 = (object)adaptor.GetNilNode();
+    	        	    object root_1 = (object)adaptor.Nil();
     	        	    root_1 = (object)adaptor.BecomeRoot(stream_55.NextNode(), root_1);
 
     	        	    adaptor.AddChild(root_1, stream_variable.NextTree());
@@ -1284,10 +1284,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "assignment"
 
 
-    public class variable_return : ParserRuleReturnScope
+    public class variable_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1313,7 +1313,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:113:4: '@' IDENT
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	char_literal44=(IToken)Match(input,56,FOLLOW_56_in_variable587);
 		    	IDENT45=(IToken)Match(input,IDENT,FOLLOW_IDENT_in_variable590);
@@ -1337,10 +1337,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "variable"
 
 
-    public class expressionStartRule_return : ParserRuleReturnScope
+    public class expressionStartRule_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1364,11 +1364,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:116:4: expression
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_expression_in_expressionStartRule607);
 		    	expression46 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, expression46.Tree);
 
 		    }
@@ -1388,10 +1388,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "expressionStartRule"
 
 
-    public class expression_return : ParserRuleReturnScope
+    public class expression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1419,11 +1419,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:119:4: mathExpression ( binaryOperator mathExpression )*
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_mathExpression_in_expression619);
 		    	mathExpression47 = mathExpression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, mathExpression47.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:119:19: ( binaryOperator mathExpression )*
 		    	while (true)
@@ -1444,11 +1444,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:119:20: binaryOperator mathExpression
 		    	    PushFollow(FOLLOW_binaryOperator_in_expression622);
 		    	    binaryOperator48 = binaryOperator();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    root_0 = (object)adaptor.BecomeRoot(binaryOperator48.Tree, root_0);
 		    	    PushFollow(FOLLOW_mathExpression_in_expression625);
 		    	    mathExpression49 = mathExpression();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    adaptor.AddChild(root_0, mathExpression49.Tree);
 		    	}
 
@@ -1470,10 +1470,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "expression"
 
 
-    public class mathExpression_return : ParserRuleReturnScope
+    public class mathExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1501,11 +1501,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:123:4: multExpression ( ( PLUS | MINUS ) multExpression )*
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_multExpression_in_mathExpression640);
 		    	multExpression50 = multExpression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, multExpression50.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:123:19: ( ( PLUS | MINUS ) multExpression )*
 		    	while (true)
@@ -1540,7 +1540,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 
 		    	    PushFollow(FOLLOW_multExpression_in_mathExpression651);
 		    	    multExpression52 = multExpression();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    adaptor.AddChild(root_0, multExpression52.Tree);
 		    	}
 
@@ -1562,10 +1562,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "mathExpression"
 
 
-    public class multExpression_return : ParserRuleReturnScope
+    public class multExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1593,11 +1593,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:126:4: atom ( ( MULT | DIV ) atom )*
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_atom_in_multExpression665);
 		    	atom54 = atom();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, atom54.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:126:9: ( ( MULT | DIV ) atom )*
 		    	while (true)
@@ -1632,7 +1632,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 
 		    	    PushFollow(FOLLOW_atom_in_multExpression676);
 		    	    atom55 = atom();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    adaptor.AddChild(root_0, atom55.Tree);
 		    	}
 
@@ -1654,10 +1654,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "multExpression"
 
 
-    public class atom_return : ParserRuleReturnScope
+    public class atom_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1763,7 +1763,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	        	stream_52.Add(char_literal57);
         	        	PushFollow(FOLLOW_expression_in_atom693);
         	        	expression58 = expression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	stream_expression.Add(expression58.Tree);
         	        	char_literal59=(IToken)Match(input,53,FOLLOW_53_in_atom695); 
         	        	stream_53.Add(char_literal59);
@@ -1775,7 +1775,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	        	retval.Tree = root_0;
         	        	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
         	        	// 130:3: -> expression
         	        	{
         	        	    adaptor.AddChild(root_0, stream_expression.NextTree());
@@ -1788,11 +1788,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 2:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:131:4: propertyExpression
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_propertyExpression_in_atom704);
         	        	propertyExpression60 = propertyExpression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, propertyExpression60.Tree);
 
         	        }
@@ -1800,11 +1800,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 3:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:132:4: variableExpression
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_variableExpression_in_atom709);
         	        	variableExpression61 = variableExpression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, variableExpression61.Tree);
 
         	        }
@@ -1812,11 +1812,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 4:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:133:4: literalExpression
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_literalExpression_in_atom714);
         	        	literalExpression62 = literalExpression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, literalExpression62.Tree);
 
         	        }
@@ -1824,11 +1824,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 5:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:134:4: createExpression
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_createExpression_in_atom719);
         	        	createExpression63 = createExpression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, createExpression63.Tree);
 
         	        }
@@ -1836,11 +1836,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         	    case 6:
         	        // .\\Tasks\\Grammar\\ConfigManagementTasks.g:135:4: functionCallExpression
         	        {
-        	        	root_0 = (object)adaptor.GetNilNode();
+        	        	root_0 = (object)adaptor.Nil();
 
         	        	PushFollow(FOLLOW_functionCallExpression_in_atom724);
         	        	functionCallExpression64 = functionCallExpression();
-        	        	state.followingStackPointer--;
+        	        	state._fsp--;
         	        	adaptor.AddChild(root_0, functionCallExpression64.Tree);
 
         	        }
@@ -1862,10 +1862,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "atom"
 
 
-    public class literalExpression_return : ParserRuleReturnScope
+    public class literalExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1889,7 +1889,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:139:2: ( QUOTED_STRING | NUM_INT | NUM_FLOAT )
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	set65 = (IToken)input.LT(1);
 		    	if ( (input.LA(1) >= QUOTED_STRING && input.LA(1) <= NUM_FLOAT) ) 
@@ -1922,10 +1922,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "literalExpression"
 
 
-    public class propertyExpression_return : ParserRuleReturnScope
+    public class propertyExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -1954,7 +1954,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    {
 		    	PushFollow(FOLLOW_variable_in_propertyExpression757);
 		    	variable66 = variable();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_variable.Add(variable66.Tree);
 		    	ENTITYIDENT67=(IToken)Match(input,ENTITYIDENT,FOLLOW_ENTITYIDENT_in_propertyExpression759); 
 		    	stream_ENTITYIDENT.Add(ENTITYIDENT67);
@@ -1966,10 +1966,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 146:2: -> ^( PROPERTY variable ENTITYIDENT )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(adaptor.Create(PROPERTY, "PROPERTY"), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_variable.NextTree());
@@ -1996,10 +1996,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "propertyExpression"
 
 
-    public class variableExpression_return : ParserRuleReturnScope
+    public class variableExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2023,11 +2023,11 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:151:2: variable
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	PushFollow(FOLLOW_variable_in_variableExpression780);
 		    	variable68 = variable();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, variable68.Tree);
 
 		    }
@@ -2047,10 +2047,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "variableExpression"
 
 
-    public class createExpression_return : ParserRuleReturnScope
+    public class createExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2106,13 +2106,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_CREATE.Add(CREATE69);
 		    	PushFollow(FOLLOW_typename_in_createExpression793);
 		    	typename70 = typename();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_typename.Add(typename70.Tree);
 		    	char_literal71=(IToken)Match(input,52,FOLLOW_52_in_createExpression795); 
 		    	stream_52.Add(char_literal71);
 		    	PushFollow(FOLLOW_argument_in_createExpression797);
 		    	argument72 = argument();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_argument.Add(argument72.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:155:33: ( COMMA argument )*
 		    	while (true)
@@ -2135,7 +2135,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	    stream_COMMA.Add(COMMA73);
 		    	    PushFollow(FOLLOW_argument_in_createExpression802);
 		    	    argument74 = argument();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    stream_argument.Add(argument74.Tree);
 		    	}
 
@@ -2161,7 +2161,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 
 		    	    PushFollow(FOLLOW_propertyAssignment_in_createExpression810);
 		    	    propertyAssignment77 = propertyAssignment();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    stream_propertyAssignment.Add(propertyAssignment77.Tree);
 		    	}
 
@@ -2175,20 +2175,20 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 156:3: -> ^( CREATE typename ( argument )* ( propertyAssignment )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_CREATE.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_typename.NextTree());
-		    	    while ( stream_argument.HasNext() )
+		    	    while ( stream_argument.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_argument.NextTree());
 
 		    	    }
 		    	    stream_argument.Reset();
-		    	    while ( stream_propertyAssignment.HasNext() )
+		    	    while ( stream_propertyAssignment.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_propertyAssignment.NextTree());
 
@@ -2216,10 +2216,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "createExpression"
 
 
-    public class functionCallExpression_return : ParserRuleReturnScope
+    public class functionCallExpression_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2276,7 +2276,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	        {
 		    	        	PushFollow(FOLLOW_expression_in_functionCallExpression846);
 		    	        	expression82 = expression();
-		    	        	state.followingStackPointer--;
+		    	        	state._fsp--;
 		    	        	stream_expression.Add(expression82.Tree);
 		    	        	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:160:26: ( COMMA expression )*
 		    	        	while (true)
@@ -2299,7 +2299,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	        	    stream_COMMA.Add(COMMA83);
 		    	        	    PushFollow(FOLLOW_expression_in_functionCallExpression852);
 		    	        	    expression84 = expression();
-		    	        	    state.followingStackPointer--;
+		    	        	    state._fsp--;
 		    	        	    stream_expression.Add(expression84.Tree);
 		    	        	}
 
@@ -2319,14 +2319,14 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 161:3: -> ^( FUNCTION IDENT ( expression )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(adaptor.Create(FUNCTION, "FUNCTION"), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_IDENT.NextNode());
-		    	    while ( stream_expression.HasNext() )
+		    	    while ( stream_expression.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_expression.NextTree());
 
@@ -2354,10 +2354,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "functionCallExpression"
 
 
-    public class argument_return : ParserRuleReturnScope
+    public class argument_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2393,7 +2393,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_EQUALS.Add(EQUALS88);
 		    	PushFollow(FOLLOW_expression_in_argument888);
 		    	expression89 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_expression.Add(expression89.Tree);
 
 
@@ -2403,10 +2403,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 166:3: -> ^( NAMEDARGUMENT IDENT expression )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(adaptor.Create(NAMEDARGUMENT, "NAMEDARGUMENT"), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_IDENT.NextNode());
@@ -2433,10 +2433,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "argument"
 
 
-    public class propertyAssignment_return : ParserRuleReturnScope
+    public class propertyAssignment_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2472,7 +2472,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_EQUALS.Add(EQUALS92);
 		    	PushFollow(FOLLOW_expression_in_propertyAssignment913);
 		    	expression93 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_expression.Add(expression93.Tree);
 
 
@@ -2482,10 +2482,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 171:3: -> ^( EQUALS IDENT expression )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_EQUALS.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_IDENT.NextNode());
@@ -2512,10 +2512,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "propertyAssignment"
 
 
-    public class loop_return : ParserRuleReturnScope
+    public class loop_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2563,19 +2563,19 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_52.Add(char_literal95);
 		    	PushFollow(FOLLOW_variable_in_loop938);
 		    	variable96 = variable();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_variable.Add(variable96.Tree);
 		    	IN97=(IToken)Match(input,IN,FOLLOW_IN_in_loop940); 
 		    	stream_IN.Add(IN97);
 		    	PushFollow(FOLLOW_expression_in_loop942);
 		    	expression98 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_expression.Add(expression98.Tree);
 		    	char_literal99=(IToken)Match(input,53,FOLLOW_53_in_loop944); 
 		    	stream_53.Add(char_literal99);
 		    	PushFollow(FOLLOW_statement_in_loop946);
 		    	statement100 = statement();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_statement.Add(statement100.Tree);
 
 
@@ -2585,10 +2585,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 176:3: -> ^( FOREACH variable expression statement )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_FOREACH.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_variable.NextTree());
@@ -2616,10 +2616,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "loop"
 
 
-    public class forLoop_return : ParserRuleReturnScope
+    public class forLoop_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2671,25 +2671,25 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_52.Add(char_literal102);
 		    	PushFollow(FOLLOW_assignment_in_forLoop976);
 		    	start = assignment();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_assignment.Add(start.Tree);
 		    	SEMI104=(IToken)Match(input,SEMI,FOLLOW_SEMI_in_forLoop978); 
 		    	stream_SEMI.Add(SEMI104);
 		    	PushFollow(FOLLOW_expression_in_forLoop980);
 		    	expression105 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_expression.Add(expression105.Tree);
 		    	SEMI106=(IToken)Match(input,SEMI,FOLLOW_SEMI_in_forLoop982); 
 		    	stream_SEMI.Add(SEMI106);
 		    	PushFollow(FOLLOW_assignment_in_forLoop986);
 		    	finish = assignment();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_assignment.Add(finish.Tree);
 		    	char_literal107=(IToken)Match(input,53,FOLLOW_53_in_forLoop989); 
 		    	stream_53.Add(char_literal107);
 		    	PushFollow(FOLLOW_statement_in_forLoop990);
 		    	statement108 = statement();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_statement.Add(statement108.Tree);
 
 
@@ -2701,10 +2701,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	RewriteRuleSubtreeStream stream_finish = new RewriteRuleSubtreeStream(adaptor, "token finish", finish!=null ? finish.Tree : null);
 		    	RewriteRuleSubtreeStream stream_start = new RewriteRuleSubtreeStream(adaptor, "token start", start!=null ? start.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 182:3: -> ^( FOR $start expression $finish statement )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_FOR.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_start.NextTree());
@@ -2733,10 +2733,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "forLoop"
 
 
-    public class operation_return : ParserRuleReturnScope
+    public class operation_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2787,7 +2787,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_OPERATION.Add(OPERATION109);
 		    	PushFollow(FOLLOW_variable_in_operation1022);
 		    	variable110 = variable();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_variable.Add(variable110.Tree);
 		    	DOT111=(IToken)Match(input,DOT,FOLLOW_DOT_in_operation1024); 
 		    	stream_DOT.Add(DOT111);
@@ -2797,7 +2797,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_52.Add(char_literal113);
 		    	PushFollow(FOLLOW_argument_in_operation1030);
 		    	argument114 = argument();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_argument.Add(argument114.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:186:46: ( COMMA argument )*
 		    	while (true)
@@ -2820,7 +2820,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	    stream_COMMA.Add(COMMA115);
 		    	    PushFollow(FOLLOW_argument_in_operation1035);
 		    	    argument116 = argument();
-		    	    state.followingStackPointer--;
+		    	    state._fsp--;
 		    	    stream_argument.Add(argument116.Tree);
 		    	}
 
@@ -2834,15 +2834,15 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 187:3: -> ^( OPERATION variable IDENT ( argument )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_OPERATION.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_variable.NextTree());
 		    	    adaptor.AddChild(root_1, stream_IDENT.NextNode());
-		    	    while ( stream_argument.HasNext() )
+		    	    while ( stream_argument.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_argument.NextTree());
 
@@ -2870,10 +2870,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "operation"
 
 
-    public class binaryOperator_return : ParserRuleReturnScope
+    public class binaryOperator_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2897,7 +2897,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:191:2: ( 'contains' | 'startswith' | 'endswith' | 'containsexact' | 'startswithexact' | 'endswithexact' | '<=' | '>=' | '==' | '!=' | '<' | '>' )
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	set118 = (IToken)input.LT(1);
 		    	if ( (input.LA(1) >= 57 && input.LA(1) <= 68) ) 
@@ -2930,10 +2930,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "binaryOperator"
 
 
-    public class block_return : ParserRuleReturnScope
+    public class block_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -2961,12 +2961,12 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:195:4: '{' statements '}'
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	char_literal119=(IToken)Match(input,50,FOLLOW_50_in_block1109);
 		    	PushFollow(FOLLOW_statements_in_block1112);
 		    	statements120 = statements();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	adaptor.AddChild(root_0, statements120.Tree);
 		    	char_literal121=(IToken)Match(input,51,FOLLOW_51_in_block1114);
 
@@ -2987,10 +2987,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "block"
 
 
-    public class conditional_return : ParserRuleReturnScope
+    public class conditional_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -3037,13 +3037,13 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	stream_52.Add(char_literal123);
 		    	PushFollow(FOLLOW_expression_in_conditional1130);
 		    	expression124 = expression();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_expression.Add(expression124.Tree);
 		    	char_literal125=(IToken)Match(input,53,FOLLOW_53_in_conditional1132); 
 		    	stream_53.Add(char_literal125);
 		    	PushFollow(FOLLOW_statement_in_conditional1134);
 		    	statement126 = statement();
-		    	state.followingStackPointer--;
+		    	state._fsp--;
 		    	stream_statement.Add(statement126.Tree);
 		    	// .\\Tasks\\Grammar\\ConfigManagementTasks.g:199:37: ( ELSE statement )?
 		    	int alt29 = 2;
@@ -3062,7 +3062,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	        	stream_ELSE.Add(ELSE127);
 		    	        	PushFollow(FOLLOW_statement_in_conditional1140);
 		    	        	statement128 = statement();
-		    	        	state.followingStackPointer--;
+		    	        	state._fsp--;
 		    	        	stream_statement.Add(statement128.Tree);
 
 		    	        }
@@ -3077,14 +3077,14 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		    	retval.Tree = root_0;
 		    	RewriteRuleSubtreeStream stream_retval = new RewriteRuleSubtreeStream(adaptor, "token retval", retval!=null ? retval.Tree : null);
 
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 		    	// 200:3: -> ^( IF expression ( statement )* )
 		    	{
-		    	    object root_1 = (object)adaptor.GetNilNode();
+		    	    object root_1 = (object)adaptor.Nil();
 		    	    root_1 = (object)adaptor.BecomeRoot(stream_IF.NextNode(), root_1);
 
 		    	    adaptor.AddChild(root_1, stream_expression.NextTree());
-		    	    while ( stream_statement.HasNext() )
+		    	    while ( stream_statement.HasNext )
 		    	    {
 		    	        adaptor.AddChild(root_1, stream_statement.NextTree());
 
@@ -3112,10 +3112,10 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
     // $ANTLR end "conditional"
 
 
-    public class native_return : ParserRuleReturnScope
+    public class native_return : ParserRuleReturnScope<IToken>
     {
         private object tree;
-        public override object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = value; }
@@ -3139,7 +3139,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
         {
 		    // .\\Tasks\\Grammar\\ConfigManagementTasks.g:211:2: NATIVE_BLOCK
 		    {
-		    	root_0 = (object)adaptor.GetNilNode();
+		    	root_0 = (object)adaptor.Nil();
 
 		    	NATIVE_BLOCK129=(IToken)Match(input,NATIVE_BLOCK,FOLLOW_NATIVE_BLOCK_in_native1167);
 		    	NATIVE_BLOCK129_tree = (object)adaptor.Create(NATIVE_BLOCK129);
@@ -3208,7 +3208,7 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 	static readonly char[] DFA5_max = DFA.UnpackEncodedStringToUnsignedChars(DFA5_maxS);
 	static readonly short[] DFA5_accept = DFA.UnpackEncodedString(DFA5_acceptS);
 	static readonly short[] DFA5_special = DFA.UnpackEncodedString(DFA5_specialS);
-	static readonly short[][] DFA5_transition = DFA.UnpackEncodedStringArray(DFA5_transitionS);
+	static readonly short[][] DFA5_transition = System.Array.ConvertAll(DFA5_transitionS, DFA.UnpackEncodedString);
 
 	protected class DFA5 : DFA
 	{
@@ -3227,6 +3227,20 @@ public class ConfigManagementTasksParser : Antlr.Runtime.Parser
 		}
 
 		override public string Description { get { return "136:1: statement : ( loop | assignment | operation | block | native | conditional | forLoop | argumentStatement );"; } }
+
+		// By the first token; a declaration "type []? @v" followed by "=" is an assignment.
+		public override int Predict(IIntStream input)
+		{
+			int alt = Array.IndexOf(new[] { FOREACH, T__56, OPERATION, T__50, NATIVE_BLOCK, IF, FOR }, input.LA(1)) + 1;
+			if (alt > 0)
+				return alt;
+			if (input.LA(1) != INT && input.LA(1) != STRING && input.LA(1) != IDENT)
+				NoViableAlt(0, input);
+			int i = input.LA(1) == IDENT ? 3 : 2;
+			if (input.LA(i) == LIST)
+				i++;
+			return input.LA(i + 2) == EQUALS ? 2 : 8;
+		}
 
 	}
 

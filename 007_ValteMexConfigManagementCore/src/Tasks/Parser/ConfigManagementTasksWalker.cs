@@ -185,11 +185,11 @@ public class ConfigManagementTasksWalker : TreeParser
     }
 
 
-    public class variable_return : TreeRuleReturnScope
+    public class variable_return : TreeRuleReturnScope<object>
     {
     };
 
-    public class variableExpression_return : TreeRuleReturnScope
+    public class variableExpression_return : TreeRuleReturnScope<object>
     {
         public ValteMex.ConfigManagement.Core.Tasks.AST.VariableExpression ret;
     };
@@ -216,11 +216,11 @@ public class ConfigManagementTasksWalker : TreeParser
             	// decrement would skew recovery in every rule that follows.
             	PushFollow(FOLLOW_argumentSpecs_in_task55);
             	m = argumentSpecs();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_statements_in_task57);
             	n = statements();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// Argument specs come before statements because the tree has the SCRIPT node ahead
             	// of STATEMENTS.
@@ -269,9 +269,9 @@ public class ConfigManagementTasksWalker : TreeParser
             	Match(input,SCRIPT,FOLLOW_SCRIPT_in_argumentSpecs80); 
             	// A DOWN marker appears only when SCRIPT has children. Without this check, a bare
             	// SCRIPT node would fail on a missing DOWN.
-            	if ( input.LA(1) == Token.DOWN ) 
+            	if ( input.LA(1) == TokenTypes.Down ) 
             	{
-            	    Match(input, Token.DOWN, null); 
+            	    Match(input, TokenTypes.Down, null); 
             	    // C:\\Dev\\Main\\Platform\\ValteMex.Extensibility.Framework\\ValteMex.ConfigManagement.Core\\Tasks\\Grammar\\ConfigManagementTasksWalker.g:36:3: ( argumentSpec )*
             	    do 
             	    {
@@ -293,7 +293,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_argumentSpec_in_argumentSpecs83);
             			    	m = argumentSpec();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
             			    	i.Add(m); 
@@ -307,7 +307,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	    } while (true);
 
             	    loop1:
-            		Match(input, Token.UP, null); 
+            		Match(input, TokenTypes.Up, null); 
 
             	}
 
@@ -445,11 +445,11 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_typename_in_argumentSpec105);
                     	n = typename();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_variable_in_argumentSpec107);
                     	m = variable();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	// The argument name is the source text spanned by the variable's start
                     	// node. Since variable matches one IDENT, this is just that identifier's
@@ -465,12 +465,12 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_typename_in_argumentSpec118);
                     	@as = typename();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	Match(input,LIST,FOLLOW_LIST_in_argumentSpec120); 
                     	PushFollow(FOLLOW_variable_in_argumentSpec122);
                     	p = variable();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	// List arguments get "[]" appended to the type name. For example, a
                     	// typename whose text is "string" becomes "string[]".
@@ -513,7 +513,7 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	PushFollow(FOLLOW_argumentSpec_in_argumentStatement144);
             	m = argumentSpec();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// The argument spec is wrapped as a statement, so a declaration without a value
             	// can appear among ordinary statements.
@@ -642,9 +642,9 @@ public class ConfigManagementTasksWalker : TreeParser
             	Match(input,STATEMENTS,FOLLOW_STATEMENTS_in_statements213); 
 
             	// The DOWN marker exists only when STATEMENTS has children.
-            	if ( input.LA(1) == Token.DOWN )
+            	if ( input.LA(1) == TokenTypes.Down )
             	{
-            	    Match(input, Token.DOWN, null); 
+            	    Match(input, TokenTypes.Down, null); 
             	    // C:\\Dev\\Main\\Platform\\ValteMex.Extensibility.Framework\\ValteMex.ConfigManagement.Core\\Tasks\\Grammar\\ConfigManagementTasksWalker.g:62:3: ( statement )*
             	    do 
             	    {
@@ -668,7 +668,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_statement_in_statements216);
             			    	m = statement();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
             			    	i.Add(m); 
@@ -682,7 +682,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	    } while (true);
 
             	    loop4:
-            		Match(input, Token.UP, null); 
+            		Match(input, TokenTypes.Up, null); 
 
             	}
 
@@ -794,7 +794,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_loop_in_statement236);
                     	m = loop();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = m;
 
@@ -805,7 +805,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_assignment_in_statement245);
                     	n = assignment();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = n;
 
@@ -816,7 +816,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_operation_in_statement252);
                     	p = operation();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = p;
 
@@ -827,7 +827,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_block_in_statement259);
                     	@as = block();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = @as;
 
@@ -838,7 +838,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_native_in_statement268);
                     	av = native();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = av;
 
@@ -849,7 +849,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_conditional_in_statement276);
                     	aw = conditional();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = aw;
 
@@ -860,7 +860,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_forLoop_in_statement283);
                     	ax = forLoop();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = ax;
 
@@ -871,7 +871,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_argumentStatement_in_statement290);
                     	ay = argumentStatement();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = ay;
 
@@ -931,7 +931,7 @@ public class ConfigManagementTasksWalker : TreeParser
                 // STRING begins a typed declaration.
                 int LA6_1 = input.LA(2);
 
-                if ( (LA6_1 == Token.DOWN) )
+                if ( (LA6_1 == TokenTypes.Down) )
                 {
                     switch ( input.LA(3) ) 
                     {
@@ -1011,17 +1011,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,EQUALS,FOLLOW_EQUALS_in_assignment310); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_variable_in_assignment312);
                     	m = variable();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_assignment314);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.AssignmentStatement(new ValteMex.ConfigManagement.Core.Tasks.AST.VariableExpression((m != null ? input.TokenStream.ToString(
                     	  input.TreeAdaptor.GetTokenStartIndex(m.Start),
                     	  input.TreeAdaptor.GetTokenStopIndex(m.Start)) : null)), n);
@@ -1033,17 +1033,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,EQUALS,FOLLOW_EQUALS_in_assignment324); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_argumentStatement_in_assignment326);
                     	p = argumentStatement();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_assignment328);
                     	@as = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	// The declaration is kept as the target, so the assignment both declares
                     	// the variable and gives it a value.
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.AssignmentStatement(new ValteMex.ConfigManagement.Core.Tasks.AST.DeclareAssignment(p), @as);
@@ -1055,17 +1055,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,EQUALS,FOLLOW_EQUALS_in_assignment339); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_propertyExpression_in_assignment341);
                     	av = propertyExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_assignment343);
                     	aw = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.AssignmentStatement(av, aw);
 
                     }
@@ -1075,13 +1075,13 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__54,FOLLOW_54_in_assignment354); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_variableExpression_in_assignment356);
                     	ax = variableExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	// Increment is modelled as the variable being assigned a
                     	// PlusPlusExpression over itself. The target name and the operand both
                     	// come from the same variable node.
@@ -1096,13 +1096,13 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__55,FOLLOW_55_in_assignment367); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_variableExpression_in_assignment369);
                     	ay = variableExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	// Decrement reuses PlusPlusExpression, told apart only by the "--"
                     	// operator string.
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.AssignmentStatement(new ValteMex.ConfigManagement.Core.Tasks.AST.VariableExpression((ay != null ? input.TokenStream.ToString(
@@ -1179,7 +1179,7 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	PushFollow(FOLLOW_expression_in_expressionStartRuleExpression401);
             	m = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	i = m;
 
@@ -1352,17 +1352,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,PLUS,FOLLOW_PLUS_in_expression419); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression423);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression427);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	// Plus and minus become MathExpression, while multiply and divide become
                     	// MultExpression. The operator string passed in is the only thing that
                     	// tells operations of the same class apart.
@@ -1375,17 +1375,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,MINUS,FOLLOW_MINUS_in_expression437); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression441);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression445);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.MathExpression("-", m, n);
 
                     }
@@ -1395,17 +1395,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,MULT,FOLLOW_MULT_in_expression456); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression460);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression464);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.MultExpression("*", m, n);
 
                     }
@@ -1415,17 +1415,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,DIV,FOLLOW_DIV_in_expression474); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression478);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression482);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.MultExpression("/", m, n);
 
                     }
@@ -1435,7 +1435,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_propertyExpression_in_expression493);
                     	p = propertyExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = p;
 
@@ -1446,7 +1446,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_createExpression_in_expression500);
                     	@as = createExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = @as;
 
@@ -1457,7 +1457,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_literalExpression_in_expression509);
                     	av = literalExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = av;
 
@@ -1468,7 +1468,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_variableExpression_in_expression516);
                     	aw = variableExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	// variableExpression returns a scope object, so the VariableExpression is
                     	// unwrapped here; on a failed match this gives null.
@@ -1481,7 +1481,7 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	PushFollow(FOLLOW_functionCallExpression_in_expression523);
                     	ax = functionCallExpression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	i = ax;
 
@@ -1492,17 +1492,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__57,FOLLOW_57_in_expression531); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression535);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression539);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	// All text-matching and comparison operators share BinaryExpression and
                     	// are told apart by the operator string. The "exact" variants carry their
                     	// own strings.
@@ -1515,17 +1515,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__60,FOLLOW_60_in_expression550); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression554);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression558);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("containsexact", m, n);
 
                     }
@@ -1535,17 +1535,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__58,FOLLOW_58_in_expression570); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression574);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression578);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("startswith", m, n);
 
                     }
@@ -1555,17 +1555,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__61,FOLLOW_61_in_expression589); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression593);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression597);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("startswithexact", m, n);
 
                     }
@@ -1575,17 +1575,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__59,FOLLOW_59_in_expression608); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression612);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression616);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("endswith", m, n);
 
                     }
@@ -1595,17 +1595,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__62,FOLLOW_62_in_expression627); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression631);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression635);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("endswithexact", m, n);
 
                     }
@@ -1615,17 +1615,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__67,FOLLOW_67_in_expression647); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression651);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression655);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("<", m, n);
 
                     }
@@ -1635,17 +1635,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__68,FOLLOW_68_in_expression666); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression670);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression674);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression(">", m, n);
 
                     }
@@ -1655,17 +1655,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__65,FOLLOW_65_in_expression685); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression689);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression693);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("==", m, n);
 
                     }
@@ -1675,17 +1675,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__64,FOLLOW_64_in_expression704); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression708);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression712);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression(">=", m, n);
 
                     }
@@ -1695,17 +1695,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__63,FOLLOW_63_in_expression723); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression727);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression731);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("<=", m, n);
 
                     }
@@ -1715,17 +1715,17 @@ public class ConfigManagementTasksWalker : TreeParser
                     {
                     	Match(input,T__66,FOLLOW_66_in_expression742); 
 
-                    	Match(input, Token.DOWN, null); 
+                    	Match(input, TokenTypes.Down, null); 
                     	PushFollow(FOLLOW_expression_in_expression746);
                     	m = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
                     	PushFollow(FOLLOW_expression_in_expression750);
                     	n = expression();
-                    	state.followingStackPointer--;
+                    	state._fsp--;
 
 
-                    	Match(input, Token.UP, null);
+                    	Match(input, TokenTypes.Up, null);
                     	i = new ValteMex.ConfigManagement.Core.Tasks.AST.BinaryExpression("!=", m, n);
 
                     }
@@ -1851,14 +1851,14 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,PROPERTY,FOLLOW_PROPERTY_in_propertyExpression802); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_variable_in_propertyExpression804);
             	n = variable();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	m = (CommonTree)Match(input,ENTITYIDENT,FOLLOW_ENTITYIDENT_in_propertyExpression806); 
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// The target object is named by the variable's source text and the property by the
             	// ENTITYIDENT text, kept as it stands.
             	i = new ValteMex.ConfigManagement.Core.Tasks.AST.PropertyExpression((n != null ? input.TokenStream.ToString(
@@ -1897,7 +1897,7 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	PushFollow(FOLLOW_variable_in_variableExpression826);
             	m = variable();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// The expression is built from the identifier's source text and stored in ret,
             	// because this rule also exposes Start to callers.
@@ -1939,7 +1939,7 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,FUNCTION,FOLLOW_FUNCTION_in_functionCallExpression846); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	m = (CommonTree)Match(input,IDENT,FOLLOW_IDENT_in_functionCallExpression848); 
             	// The call is created with no arguments first, and arguments are added in source
             	// order as each is walked. A call with no argument nodes keeps an empty argument
@@ -1966,7 +1966,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_expression_in_functionCallExpression855);
             			    	n = expression();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
 
@@ -1981,7 +1981,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	} while (true);
 
             	loop9:
-            		Match(input, Token.UP, null); 
+            		Match(input, TokenTypes.Up, null); 
 
             }
 
@@ -2020,10 +2020,10 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,CREATE,FOLLOW_CREATE_in_createExpression876); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_typename_in_createExpression879);
             	m = typename();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	i = new ValteMex.ConfigManagement.Core.Tasks.AST.CreateExpression(){TypeName = m};
             	// C:\\Dev\\Main\\Platform\\ValteMex.Extensibility.Framework\\ValteMex.ConfigManagement.Core\\Tasks\\Grammar\\ConfigManagementTasksWalker.g:162:3: ( argument )*
@@ -2048,7 +2048,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_argument_in_createExpression889);
             			    	n = argument();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
 
@@ -2086,7 +2086,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_propertyAssignment_in_createExpression900);
             			    	p = propertyAssignment();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
 
@@ -2101,7 +2101,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	} while (true);
 
             	loop11:
-            		Match(input, Token.UP, null); 
+            		Match(input, TokenTypes.Up, null); 
 
 
             }
@@ -2138,14 +2138,14 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,NAMEDARGUMENT,FOLLOW_NAMEDARGUMENT_in_argument922); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	m = (CommonTree)Match(input,IDENT,FOLLOW_IDENT_in_argument924); 
             	PushFollow(FOLLOW_expression_in_argument926);
             	n = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// On success this returns the argument directly; on a recognition error, i is
             	// still null.
             	return new ValteMex.ConfigManagement.Core.Tasks.AST.Argument((m != null ? m.Text : null), n);
@@ -2184,14 +2184,14 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,EQUALS,FOLLOW_EQUALS_in_propertyAssignment947); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	m = (CommonTree)Match(input,IDENT,FOLLOW_IDENT_in_propertyAssignment949); 
             	PushFollow(FOLLOW_expression_in_propertyAssignment951);
             	n = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// The property name is the raw IDENT text; the value is any expression.
             	i = new ValteMex.ConfigManagement.Core.Tasks.AST.PropertyAssignment((m != null ? m.Text : null), n);
 
@@ -2232,21 +2232,21 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,FOREACH,FOLLOW_FOREACH_in_loop972); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_variable_in_loop974);
             	m = variable();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_expression_in_loop976);
             	n = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_statement_in_loop978);
             	p = statement();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// The loop variable is the identifier's source text, the collection is any
             	// expression, and the body is a single statement, which can be a block.
             	i = new ValteMex.ConfigManagement.Core.Tasks.AST.LoopStatement(){LoopVariable = (m != null ? input.TokenStream.ToString(
@@ -2292,25 +2292,25 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,FOR,FOLLOW_FOR_in_forLoop999); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_assignment_in_forLoop1003);
             	m = assignment();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_expression_in_forLoop1007);
             	n = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_assignment_in_forLoop1011);
             	p = assignment();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_statement_in_forLoop1013);
             	@as = statement();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// The children are, in order, the start assignment, the condition, the increment
             	// assignment and the body. The increment is a full assignment, so '++', '--' or
             	// '=' all work there.
@@ -2352,10 +2352,10 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,OPERATION,FOLLOW_OPERATION_in_operation1034); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_variable_in_operation1036);
             	n = variable();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	m = (CommonTree)Match(input,IDENT,FOLLOW_IDENT_in_operation1038); 
             	// The operation is created before its arguments so each named argument can be
@@ -2382,7 +2382,7 @@ public class ConfigManagementTasksWalker : TreeParser
             			    {
             			    	PushFollow(FOLLOW_argument_in_operation1047);
             			    	p = argument();
-            			    	state.followingStackPointer--;
+            			    	state._fsp--;
 
 
 
@@ -2397,7 +2397,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	} while (true);
 
             	loop12:
-            		Match(input, Token.UP, null); 
+            		Match(input, TokenTypes.Up, null); 
 
             }
 
@@ -2432,7 +2432,7 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	PushFollow(FOLLOW_statements_in_block1068);
             	m = statements();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// A nested STATEMENTS node becomes a block. An empty one gives a block with an
             	// empty list.
@@ -2509,14 +2509,14 @@ public class ConfigManagementTasksWalker : TreeParser
             {
             	Match(input,IF,FOLLOW_IF_in_conditional1107); 
 
-            	Match(input, Token.DOWN, null); 
+            	Match(input, TokenTypes.Down, null); 
             	PushFollow(FOLLOW_expression_in_conditional1109);
             	p = expression();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	PushFollow(FOLLOW_statement_in_conditional1113);
             	m = statement();
-            	state.followingStackPointer--;
+            	state._fsp--;
 
             	// C:\\Dev\\Main\\Platform\\ValteMex.Extensibility.Framework\\ValteMex.ConfigManagement.Core\\Tasks\\Grammar\\ConfigManagementTasksWalker.g:213:35: (s2= statement )?
             	int alt13 = 2;
@@ -2535,7 +2535,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	        {
             	        	PushFollow(FOLLOW_statement_in_conditional1117);
             	        	n = statement();
-            	        	state.followingStackPointer--;
+            	        	state._fsp--;
 
 
             	        }
@@ -2543,7 +2543,7 @@ public class ConfigManagementTasksWalker : TreeParser
 
             	}
 
-            	Match(input, Token.UP, null);
+            	Match(input, TokenTypes.Up, null);
             	// The else branch argument is null when there is no else.
             	i = new ValteMex.ConfigManagement.Core.Tasks.AST.ConditionalStatement(p, m, n);
 
