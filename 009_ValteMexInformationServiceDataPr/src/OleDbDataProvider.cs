@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ValteMex.Data.Query;
+using ValteMex.Data.Query.Expressions;
 using ValteMex.Data.SWQL.AST;
 using ValteMex.InformationService.Addons;
 
@@ -29,6 +30,12 @@ namespace ValteMex.InformationService.DataProviders
             // Passes this provider so SQL generation can account for the database type behind the
             // connection.
             return new OleDbQueryRelation(this, selectStatement, ConnectionString, fields);
+        }
+
+        /// <summary>Queries entity with particular entity reference, filtered on the database.</summary>
+        public override IEnumerable<Tuple> CreateFilteredRelation(EntityRef entityRef, Expression filter)
+        {
+            return new OleDbTableRelation(entityRef, SqlExpressionGenerator.GenerateSQL(filter), ConnectionString);
         }
     }
 }

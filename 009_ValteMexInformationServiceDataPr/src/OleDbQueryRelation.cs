@@ -121,7 +121,7 @@ namespace ValteMex.InformationService.DataProviders
                 catch (OleDbException odex)
                 {
                     // Invalid object name error
-                    if (odex.ErrorCode == 208)
+                    if (odex.Errors.Count > 0 && (odex.Errors[0].NativeError == 208 || odex.Errors[0].SQLState == "3078"))
                     {
                         log.DebugFormat("An OleDbException '{0}' has been thrown on query: {1}", odex.Message,
                                         query);

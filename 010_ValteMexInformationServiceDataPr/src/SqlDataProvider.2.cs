@@ -51,10 +51,20 @@ namespace ValteMex.InformationService.DataProviders
             {
                     writer.Write("WITH [Results] AS (");
                     writer.WriteLine();
+                    bool union = statement.Unions.Count > 0;
+                    if (union)
+                    {
+                        writer.WriteLine("SELECT *, ROW_NUMBER() OVER(");
+                        new OrderByClause(statement.OrderBy.Columns.Select(o => new OrderByColumn(UnionColumn(statement, o.Expression), o.SortDirection)).ToList(), null).Accept(this);
+                        writer.WriteLine(") AS RowNum FROM (");
+                    }
                     statement.SelectClause.Accept(this);
-                    writer.WriteLine(", ROW_NUMBER() OVER(");
-                    statement.OrderBy.Accept(this);
-                    writer.Write(") AS RowNum");
+                    if (!union)
+                    {
+                        writer.WriteLine(", ROW_NUMBER() OVER(");
+                        statement.OrderBy.Accept(this);
+                        writer.Write(") AS RowNum");
+                    }
                     writer.WriteLine();
                     statement.FromClause.Accept(this);
                     if (statement.WhereClause.IsDefined)
@@ -68,13 +78,39 @@ namespace ValteMex.InformationService.DataProviders
                         writer.WriteLine();
                         statement.GroupBy.Accept(this);
                     }
-                    writer.Write(")\r\nSELECT * FROM [Results]\r\nWHERE [RowNum] BETWEEN {0} AND {1}",
+                    foreach (UnionClause unionClause in statement.Unions)
+                    {
+                        writer.WriteLine();
+                        unionClause.Accept(this);
+                    }
+                    writer.Write(union ? ") AS [Union]" : string.Empty);
+                    writer.Write(")\r\nSELECT * FROM [Results]\r\nWHERE [RowNum] BETWEEN {0} AND {1}\r\nORDER BY [RowNum]",
                         rowWindow.FromRowNumber, rowWindow.ToRowNumber);
             }
             else
             {
                 GenerateSelectStatement(statement);
             }
+        }
+
+        // Outside the union, an ORDER BY expression is the first statement's column, named by its alias.
+        private SwqlExpression UnionColumn(SelectStatement statement, SwqlExpression expression)
+        {
+            string text = GenerateSQL(expression);
+            ColumnExpression column = statement.SelectClause.Columns.FirstOrDefault(c => GenerateSQL(c.Expression) == text);
+            if (column == null)
+            {
+                return expression;
+            }
+            column.AliasDefined = true;
+            return new EntityExpression(null, column.Alias);
+        }
+
+        private string GenerateSQL(SwqlNode node)
+        {
+            StringWriter text = new StringWriter();
+            node.Accept(new SqlGenerator(dataProvider, text));
+            return text.ToString();
         }
 
         protected void GenerateSelectStatement(SelectStatement statement)
@@ -623,7 +659,7 @@ namespace ValteMex.InformationService.DataProviders
                     throw new SWQLSyntaxException("Invalid date passed to DateTime.");
                 }
 
-                return new ConstantExpression(ValteMex.Data.SWQL.AST.ValueType.String, value.ToString("yyyyMMdd HH:mm:ss"));
+                return new ConstantExpression(ValteMex.Data.SWQL.AST.ValueType.String, value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture));
             }
 
             return function;
@@ -708,7 +744,7 @@ namespace ValteMex.InformationService.DataProviders
             }
 
             return new FunctionCallExpression("CONVERT",
-                new ConstantExpression(ValteMex.Data.SWQL.AST.ValueType.Identifier, "nvarchar"),
+                new ConstantExpression(ValteMex.Data.SWQL.AST.ValueType.Identifier, "nvarchar(max)"),
                 functionCall.Parameters[0]);
         }
     }

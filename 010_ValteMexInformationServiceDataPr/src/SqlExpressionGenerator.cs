@@ -52,13 +52,14 @@ namespace ValteMex.InformationService.DataProviders
 
     public override Expression Visit(ArithmeticExpression expr)
     {
+      writer.Write('(');
       expr.LeftOperand.Accept(this);
 
-      // No parentheses are written here, so nested arithmetic relies on the operand order in the
-      // tree; for example a-(b-c) and a-b-c produce the same text.
+      // Parentheses keep nested arithmetic in the tree's order, so a-(b-c) stays a-(b-c).
       writer.Write(arithmeticSymbols[(int)expr.Operator]);
 
       expr.RightOperand.Accept(this);
+      writer.Write(')');
 
       return expr;
     }
