@@ -46,14 +46,14 @@ namespace ConfigGenerator
             string Trimmed_line = lines[currentLine].Trim();
             if (Trimmed_line.StartsWith(item))
             {
-                // The body is every line between the marker and the next item, joined with no
-                // separator between lines.
+                // The body is every line between the marker and the next item, each trimmed and
+                // joined with one space.
                 int Next = findNextItem(currentLine, lines);
                 if (Next != -1)
                 {
                     for (int line = currentLine + 1; line < Next; line++)
                     {
-                        description += lines[line];
+                        description = (description + " " + lines[line].Trim()).Trim();
                     }
                 }
             }
@@ -143,7 +143,7 @@ namespace ConfigGenerator
 			for (int line= startline + 1; line < Enumerable.Count(lines); line++)
 			{
 				try{
-					if (lines[line].Substring(0,1).Trim() == "." || lines[line].Substring(0, 2).Trim() == "*/")
+					if (lines[line].Trim().StartsWith(".") || lines[line].Trim().StartsWith("*/"))
 					{
 						endline = line;
 						break;

@@ -240,8 +240,8 @@ namespace ConfigGenerator
                 }
 
                 listView1.Items.Clear();
-                webBrowser1.Document.OpenNew(false);
-                webBrowser1.Document.Write("");
+                webBrowser1.Document?.OpenNew(false);
+                webBrowser1.Document?.Write("");
                 webBrowser1.Refresh();
 
                 string keyword = "<keyword>" + _currentFilter + "<";
@@ -293,7 +293,7 @@ namespace ConfigGenerator
                 srStreamReader = new StreamReader(responseStream);
                 result = srStreamReader.ReadToEnd();
             }
-            catch (WebException Ex)
+            catch (WebException Ex) when (Ex.Response is HttpWebResponse)
             {
                 HttpWebResponse webResponse = Ex.Response as HttpWebResponse;
                 if (null != webResponse)
@@ -395,7 +395,7 @@ namespace ConfigGenerator
         private HttpStatusCode DownloadApmTemplateFromThwack(string fileID, out string list)
         {
             list = null;
-            HttpStatusCode statusCode = HttpStatusCode.OK;
+            HttpStatusCode statusCode = 0;
             WebResponse response = null;
             try
             {
@@ -464,8 +464,8 @@ namespace ConfigGenerator
 
                 if (null != selectedThwackItem)
                 {
-                    webBrowser1.Document.OpenNew(false);
-                    string header = string.Format("<p><fileid={0}</p>", selectedThwackItem.FileID);
+                    webBrowser1.Document?.OpenNew(false);
+                    string header = string.Format("<p>fileid={0}</p>", selectedThwackItem.FileID);
                     string tags = string.Format("<u>tags</u><OL STYLE='list-style-type: square'>{0}</OL>",
                                                         selectedThwackItem.tags.Replace("keyword", "LI"));
                     string body = string.Format("{0}{1}{3}{4}{2}", HTML_HEAD,
@@ -473,7 +473,7 @@ namespace ConfigGenerator
                                                                    HTML_TAIL,
                                                                    header, 
                                                                    tags);
-                    webBrowser1.Document.Write(body);
+                    webBrowser1.Document?.Write(body);
                 }
             }
         }
@@ -513,7 +513,6 @@ namespace ConfigGenerator
         public DialogResult LoadTemplateFromThwack(ConfigTemplate configtemplate)
         {
             DialogResult result = DialogResult.Cancel;
-            configtemplate.ScriptContent = "";
             if (listView1.SelectedItems.Count <= 0)
             {
                 throw new Exception("You must select a valid template for import to proceed.");
