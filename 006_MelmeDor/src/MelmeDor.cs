@@ -149,7 +149,7 @@ namespace MelmeDor
 		}
 		public void Dispose()
 		{
-			// Finalize is called directly and then suppressed, so the runtime does not run it a
+			// Finalize is called now and then suppressed, so the runtime does not run it a
 			// second time at collection.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
@@ -793,7 +793,7 @@ namespace MelmeDor
 		}
 		public void Dispose()
 		{
-			// Suppressed after the direct call so the finalizer does not run again.
+			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
@@ -847,7 +847,7 @@ namespace MelmeDor
 		}
 		public void Dispose()
 		{
-			// Suppressed after the direct call so the finalizer does not run again.
+			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}

@@ -53,7 +53,7 @@ namespace ComStandIn
 
     public sealed class StandInContainer : IConnectionPointContainer
     {
-        public readonly Dictionary<Guid, StandInPoint> Points = new Dictionary<Guid, StandInPoint>();
+        private readonly Dictionary<Guid, StandInPoint> Points = new Dictionary<Guid, StandInPoint>();
         public int Finds;
 
         /// <summary>One connection point per source (event) interface the control fires.</summary>

@@ -95,8 +95,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
 
 
 def main():
-    port = int(sys.argv[1]) if len(sys.argv) > 1 else 8089
-    state = sys.argv[2] if len(sys.argv) > 2 else os.path.join(HERE, 'out')
+    port, state = int(sys.argv[1]), sys.argv[2]
     server = http.server.ThreadingHTTPServer(('127.0.0.1', port), Handler)
     server.daemon_threads = True
     server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)

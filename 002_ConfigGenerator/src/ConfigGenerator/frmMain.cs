@@ -207,7 +207,7 @@ namespace ConfigGenerator
             foreach (TaskArgumentList argument in task.argumentList)
             {
                 Parameter parameter;
-                header.Parameters.TryGetValue(argument.Name.StartsWith("@") ? argument.Name : "@" + argument.Name, out parameter);
+                header.Parameters.TryGetValue(argument.Name, out parameter);
                 Control input = CreateInput(GetControlType(parameter, argument.Type), argument.Type.Replace("[]", ""));
                 Label label = new Label();
                 label.Text = parameter != null && !string.IsNullOrEmpty(parameter.Label) ? parameter.Label : argument.Name;

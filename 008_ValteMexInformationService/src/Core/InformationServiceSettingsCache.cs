@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ValteMex.Data.Query;
@@ -8,13 +7,12 @@ using ValteMex.InformationService.Configuration;
 namespace ValteMex.InformationService.Core
 {
     /// <summary>
-    /// Builds, on first use, one EndpointInfo per service of the informationService section, from
+    /// Builds, on first use, the EndpointInfo of the informationService section's first service, from
     /// its schema folders and limitations plugin.
     /// </summary>
     class InformationServiceSettingsCache
     {
         private readonly object _lock = new object();
-        private Dictionary<string, EndpointInfo> _endpoints;
         private EndpointInfo _default;
 
         /// <summary>
@@ -24,27 +22,20 @@ namespace ValteMex.InformationService.Core
         {
             lock (_lock)
             {
-                if (_endpoints == null)
-                    Load();
+                if (_default == null)
+                    _default = Load();
                 return _default;
             }
         }
 
-        private void Load()
+        private static EndpointInfo Load()
         {
-            var endpoints = new Dictionary<string, EndpointInfo>();
-            EndpointInfo first = null;
-            foreach (ServiceElement service in InformationServiceSettings.GetSection().Services)
-            {
-                var folders = service.SchemaFileLocations.Cast<SchemaFileLocationElement>()
-                    .Select(l => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, l.Folder));
-                var endpoint = new EndpointInfo(folders, CreateLimitationProvider(service), service.Name);
-                endpoints.Add(service.Name, endpoint);
-                if (first == null)
-                    first = endpoint;
-            }
-            _default = first ?? EndpointInfo.Empty;
-            _endpoints = endpoints;
+            ServiceElement service = InformationServiceSettings.GetSection().Services.FirstOrDefault();
+            if (service == null)
+                return EndpointInfo.Empty;
+            var folders = service.SchemaFileLocations.Cast<SchemaFileLocationElement>()
+                .Select(l => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, l.Folder));
+            return new EndpointInfo(folders, CreateLimitationProvider(service), service.Name);
         }
 
         private static ILimitationProvider CreateLimitationProvider(ServiceElement service)

@@ -87,8 +87,7 @@ namespace ValteMex.InformationService.MetadataProvider
         {
             foreach (Property property in coll)
             {
-                // Sized by the number of properties, not by the number of requested columns; with
-                // 3 properties and 5 columns it has 3 slots.
+                // One slot per requested column, carrying that column's field metadata.
                 Tuple t = new Tuple(fieldMetadata);
                 int i = 0;
                 foreach (PropertyID p in propertyIDs)

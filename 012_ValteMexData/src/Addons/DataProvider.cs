@@ -90,12 +90,5 @@ namespace ValteMex.InformationService.Addons
         {
             return functionCall;
         }
-
-        protected virtual void OnSchemaChanged()
-        {
-            EventHandler handler = SchemaChanged;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
-        }
     }
 }

@@ -42,11 +42,7 @@ namespace ValteMex.Data.Query
 
     public interface IDataProviderCatalog
     {
-        bool TryGetDataProvider(string providerName, out IDataProvider dataProvider);
-
         bool TryGetDataProviderForEntity(string entityTypeName, out IDataProvider dataProvider);
-
-        bool TryGetDataProviderForFunction(string key, out string dataProviderName);
     }
 
     /// <summary>Everything one query runs with. Current is per thread, as the service runs calls concurrently.</summary>
@@ -65,7 +61,6 @@ namespace ValteMex.Data.Query
             Catalog = catalog;
             Limitations = limitations;
             Identity = identity;
-            EndpointName = endpointName;
         }
 
         public static QueryExecutionContext Current
@@ -81,7 +76,5 @@ namespace ValteMex.Data.Query
         public ILimitationProvider Limitations { get; private set; }
 
         public IIdentity Identity { get; private set; }
-
-        public string EndpointName { get; private set; }
     }
 }

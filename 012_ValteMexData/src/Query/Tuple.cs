@@ -18,17 +18,6 @@ namespace ValteMex.Data.Query
             ResetValues();
         }
 
-        public Tuple(int count)
-        {
-            _values = new object[count];
-            ResetValues();
-        }
-
-        public int Count
-        {
-            get { return _values.Length; }
-        }
-
         public object this[int index]
         {
             get { return _values[index]; }

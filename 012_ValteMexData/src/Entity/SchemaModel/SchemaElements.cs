@@ -28,11 +28,6 @@ namespace ValteMex.Data.Entity.SchemaModel
             _key = key;
         }
 
-        public int Count
-        {
-            get { return _items.Count; }
-        }
-
         public void Add(T item)
         {
             string name = _key(item);
@@ -75,10 +70,7 @@ namespace ValteMex.Data.Entity.SchemaModel
     {
         public FunctionElement(ProviderElement provider)
         {
-            Provider = provider;
         }
-
-        public ProviderElement Provider { get; private set; }
 
         public string Name { get; set; }
 

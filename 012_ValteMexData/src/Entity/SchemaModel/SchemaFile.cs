@@ -6,8 +6,7 @@ using System.Xml.Linq;
 namespace ValteMex.Data.Entity.SchemaModel
 {
     /// <summary>
-    /// One schema XML file: &lt;schema namespace?&gt; holding provider, entity and relationship elements
-    /// (format in /tmp/schema_format.md of the build notes).
+    /// One schema XML file: &lt;schema namespace?&gt; holding provider, entity and relationship elements.
     /// </summary>
     public class SchemaFile
     {
@@ -76,12 +75,7 @@ namespace ValteMex.Data.Entity.SchemaModel
                 provider.Settings.Add(new SettingElement { Name = Required(s, "name"), Value = Attr(s, "value") ?? s.Value });
             foreach (XElement f in e.Elements("function"))
             {
-                provider.Functions.Add(new FunctionElement(provider)
-                {
-                    Name = Required(f, "name"),
-                    ReturnTypeName = Attr(f, "returnType"),
-                    SupportsPassthrough = Flag(f, "passthrough") ?? false
-                });
+                provider.Functions.Add(new FunctionElement(provider) { Name = Required(f, "name") });
             }
             return provider;
         }

@@ -20,14 +20,8 @@ namespace ValteMex.Data.Query.Processor
             }
             var supported = new HashSet<string>(provider.GetSupportedFunctions(), System.StringComparer.OrdinalIgnoreCase);
             var calls = new List<FunctionCallExpression>();
-            CollectCalls(_statement, calls);
+            _statement.Accept(new CallCollector(calls));
             return calls.All(c => supported.Contains(c.FunctionName) || !ReferenceEquals(provider.TranslateFunction(c), c)) ? provider : null;
-        }
-
-        static void CollectCalls(SwqlNode node, List<FunctionCallExpression> calls)
-        {
-            var collector = new CallCollector(calls);
-            node.Accept(collector);
         }
 
         sealed class CallCollector : DefaultSwqlExpressionVisitor
@@ -78,9 +72,7 @@ namespace ValteMex.Data.Query.Processor
             {
                 foreach (OrderByColumn order in _statement.OrderBy.Columns)
                 {
-                    var name = order.Expression as EntityExpression;
-                    int index = name == null || name.EntityDefined ? -1
-                        : columns.ToList().FindIndex(c => string.Equals(c.Alias, name.Member, System.StringComparison.OrdinalIgnoreCase));
+                    int index = OutputIndex(order);
                     orderBy.Add(new OrderByColumn(Rewrite(index < 0 ? order.Expression : columns[index].Expression), order.SortDirection));
                 }
             }

@@ -113,9 +113,7 @@ namespace ValteMex.Data.Query.Processor
             SortKeys = new List<KeyValuePair<int, bool>>();
             foreach (OrderByColumn order in statement.OrderBy.Columns)
             {
-                var name = order.Expression as EntityExpression;
-                int index = name == null || name.EntityDefined ? -1
-                    : columns.ToList().FindIndex(c => string.Equals(c.Alias, name.Member, StringComparison.OrdinalIgnoreCase));
+                int index = OutputIndex(order);
                 if (index < 0)
                 {
                     if (!allowHiddenSortColumns)
@@ -228,12 +226,12 @@ namespace ValteMex.Data.Query.Processor
         void ExpandStar()
         {
             var columns = _statement.SelectClause.Columns;
-            if (!columns.Any(IsStar))
+            if (!columns.Any(c => IsStar(c.Expression)))
                 return;
             var expanded = new List<ColumnExpression>();
             foreach (ColumnExpression column in columns)
             {
-                if (!IsStar(column))
+                if (!IsStar(column.Expression))
                 {
                     expanded.Add(column);
                     continue;
@@ -252,10 +250,18 @@ namespace ValteMex.Data.Query.Processor
             _statement.SelectClause.Columns = expanded.AsReadOnly();
         }
 
-        static bool IsStar(ColumnExpression column)
+        static bool IsStar(SwqlExpression e)
         {
-            var c = column.Expression as ConstantExpression;
+            var c = e as ConstantExpression;
             return c != null && c.Type == SWQL.AST.ValueType.Identifier && c.Value == "*";
+        }
+
+        /// <summary>The output column an ORDER BY item names by its alias, or -1.</summary>
+        int OutputIndex(OrderByColumn order)
+        {
+            var name = order.Expression as EntityExpression;
+            return name == null || name.EntityDefined ? -1
+                : _statement.SelectClause.Columns.ToList().FindIndex(c => string.Equals(c.Alias, name.Member, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>alias.Prop, Prop, alias.Nav[.Nav].Prop or Nav.Prop (from the only source).</summary>
@@ -444,8 +450,7 @@ namespace ValteMex.Data.Query.Processor
         Node CompileAggregate(AggregateExpression e, GroupScope group)
         {
             var spec = new AggregateSpec { Function = e.FunctionName.ToUpperInvariant(), Distinct = e.IsDistinct };
-            var star = e.Arguments as ConstantExpression;
-            if (!(star != null && star.Type == SWQL.AST.ValueType.Identifier && star.Value == "*"))
+            if (!IsStar(e.Arguments))
                 spec.Argument = Compile(e.Arguments, null);
             Type argType = spec.Argument == null ? typeof(int) : spec.Argument.Type;
             switch (spec.Function)
