@@ -23,6 +23,10 @@ namespace SqlProvider.Tests
             task.PopulateArguments("@Node", "[NodeID=2]");
             Assert.Equal("hostname edge-sw-02\ninterface FastEthernet0/1\ninterface FastEthernet0/2\ninterface GigabitEthernet0/1\n! last octet 12\n",
                 task.ExecuteScript());
+
+            task.ClearAllArguments();
+            task.PopulateArguments("@Node", "[NodeID=4]");
+            Assert.Equal("hostname lab-srv-04\n! last octet 14\n", task.ExecuteScript());
         }
 
         [Fact]

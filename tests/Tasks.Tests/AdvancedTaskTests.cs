@@ -20,9 +20,11 @@ Script Banner (int @First, int @Count, string @Host, string @Ip, string[] @Lines
     string @gw = SetOctet(@Ip, 4, '1')
     string @oct = GetOctet(@Ip, 4)
     cli {hostname @Host}
+    cli {}
     for (@i = @First; @i < @last; @i++)
     {
-        cli {vlan (@i), name V@i}
+        int @d = @i * 10
+        cli {vlan (@i), name V@d}
     }
     Foreach (@l in @Lines) cli   banner motd @l
     IF (@Host startswith 'CORE') { cli {! core /} device} } else { cli {! edge} }
@@ -57,7 +59,7 @@ Script Banner (int @First, int @Count, string @Host, string @Ip, string[] @Lines
             task.PopulateArguments("@Ip", "'10.1.2.3'");
             task.PopulateArguments("@Lines", "'Authorized only'");
             task.PopulateArguments("@Lines", "'Second line'");
-            string expected = Lines("hostname core-sw1", "vlan (10), name V10", "vlan (11), name V11", "vlan (12), name V12",
+            string expected = Lines("hostname core-sw1", "", "vlan (10), name V100", "vlan (11), name V110", "vlan (12), name V120",
                 "banner motd Authorized only", "banner motd Second line", "! core } device", "! ends with sw1", "! math",
                 "ip default-gateway 10.1.2.1 octet 3", "end");
             Assert.Equal(expected, task.ExecuteScript());
@@ -69,7 +71,7 @@ Script Banner (int @First, int @Count, string @Host, string @Ip, string[] @Lines
             task.PopulateArguments("@Host", "'EDGE'");
             task.PopulateArguments("@Ip", "'192.168.0.9'");
             task.PopulateArguments("@Lines", "'x'");
-            Assert.Equal(Lines("hostname EDGE", "vlan (1), name V1", "banner motd x", "! edge",
+            Assert.Equal(Lines("hostname EDGE", "", "vlan (1), name V10", "banner motd x", "! edge",
                 "ip default-gateway 192.168.0.1 octet 9", "end"), task.ExecuteScript());
         }
 

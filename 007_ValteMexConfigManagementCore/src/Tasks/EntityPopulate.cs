@@ -222,7 +222,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
             DataTable child = Query(sqlQuery);
 
+            // The navigation is answered as a LEFT JOIN: a parent without children gives one row of NULLs.
             return (from DataRow row in child.Rows
+                    where !row.ItemArray.All(value => value is DBNull)
                     select MakeEntityFromRow(row, navigationProp.Type, childProperties, true)).ToList();
 
         }

@@ -171,7 +171,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
         /// <summary>
         /// Declaring a name that already exists among the argument specs throws, so each variable
-        /// is declared once.
+        /// is declared once; the same statement met again (a loop's next pass) declares nothing.
         /// </summary>
         public override int Visit(ArgumentStatement argumentStatement)
         {
@@ -179,6 +179,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             {
                 if (arg.ArgumentName.ToString() == argumentStatement.ArgSpec.ArgumentName)
                 {
+                    if (arg == argumentStatement.ArgSpec)
+                        return 0;
                     throw new Exception(String.Format("Cannot initialize {0} as it has already been declared.", argumentStatement.ArgSpec.ArgumentName));
                 }
             }
@@ -192,6 +194,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             {
                 if (arg.ArgumentName.ToString() == argumentStatement.ArgumentStatement.ArgSpec.ArgumentName)
                 {
+                    if (arg == argumentStatement.ArgumentStatement.ArgSpec)
+                        return 0;
                     throw new Exception(String.Format("Cannot initialize {0} as it has already been declared.", argumentStatement.ArgumentStatement.ArgSpec.ArgumentName));
                 }
             }
@@ -212,11 +216,12 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
             if (assignmentStatement.LValue is DeclareAssignment)
             {
-                // Visiting the declaration appends its spec, so the last spec in the list is the
-                // variable just declared.
                 assignmentStatement.LValue.Accept(this);
-                varname = Task.ArgumentSpecs.ElementAt(Task.ArgumentSpecs.Count - 1).ArgumentName;
-                type_in_db = Task.ArgumentSpecs.ElementAt(Task.ArgumentSpecs.Count - 1).TypeName;
+                ArgumentSpec declared = ((DeclareAssignment)assignmentStatement.LValue).ArgumentStatement.ArgSpec;
+                varname = declared.ArgumentName;
+                type_in_db = declared.TypeName;
+                if (type_in_db.Contains("."))
+                    type_in_task = "Entity";
             }
 
             object temp;

@@ -1054,7 +1054,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks.Lexer
 	    	        		int sStart4335 = CharIndex;
 	    	        		mNativeChunk(); 
 	    	        		s = new CommonToken(input, TokenTypes.Invalid, TokenChannels.Default, sStart4335, CharIndex-1);
-	    	        		Text = s.Text; 
+	    	        		// Antlr3.Runtime 3.5 reads a token that ends before it starts as "<EOF>"; an empty block is "".
+	    	        		Text = CharIndex > sStart4335 ? s.Text : ""; 
 
 	    	        	}
 
