@@ -75,6 +75,12 @@ namespace ValteMex.InformationService.Host
                 {
                     return call();
                 }
+                catch (FaultException<Contract2.InfoServiceFaultContract> ex)
+                {
+                    // The forwarder's own contract does not declare the client's fault type, so WCF would drop its
+                    // detail: the remote service's message goes on as the fault's reason.
+                    throw new FaultException(ex.Detail.Message);
+                }
                 finally
                 {
                     if (_proxy.Channel.State == CommunicationState.Opened)

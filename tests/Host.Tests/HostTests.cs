@@ -106,6 +106,10 @@ namespace Host.Tests
             Assert.Equal(2, result.SelectNodes("*/*[local-name()='data']/*").Count);
 
             Assert.Equal("1", Ok(host.ForwarderAddress, "Invoke", InvokeBody("Unmanage", 2)).DocumentElement.InnerText);
+
+            Assert.Equal(HttpStatusCode.InternalServerError,
+                HostFixture.Soap(host.ForwarderAddress, "Query", QueryBody("SELECT NodeID FROM Net.Routers", "Xml"), out reply));
+            Assert.Contains("Net.Routers", reply.DocumentElement.InnerText);
         }
 
         public class NodeRow

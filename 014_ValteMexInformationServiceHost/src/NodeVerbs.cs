@@ -1,9 +1,9 @@
 using System.Data.SqlClient;
 
-namespace InformationServicePlugin
+namespace ValteMex.InformationService.Host
 {
     /// <summary>
-    /// Verbs of Net.Nodes, named by the schema as codeBehind "InformationServicePlugin.NodeVerbs, InformationServicePlugin".
+    /// Verbs of Net.Nodes, named by the schema as codeBehind "ValteMex.InformationService.Host.NodeVerbs, ValteMex.InformationService.Host".
     /// </summary>
     public class NodeVerbs
     {

@@ -1,7 +1,7 @@
 using System.Configuration;
 using ValteMex.Data;
 
-namespace InformationServicePlugin
+namespace ValteMex.InformationService.Host
 {
     /// <summary>
     /// The "InformationService" connection string of the plugin's own configuration file.
