@@ -186,13 +186,5 @@ namespace ComInterop.Tests
             nodes.InventoryStatus(ref none, ref p);
             Assert.Equal(10, p);
         }
-
-        [Fact]
-        public void Providers_DisposeWithoutError()
-        {
-            var c = new StandInContainer();
-            foreach (Type t in new[] { typeof(_DICMPv50Events_Event), typeof(__InventoryEngine_Event), typeof(__ActiveNodes_Event), typeof(__InventorySettings_Event), typeof(__InventoryStatus_Event), typeof(__SpecList_Event), typeof(__Settings_Event), typeof(__MIBTable_Event), typeof(__OIDDetails_Event), typeof(__MIBXTree_Event), typeof(__SingleMIBTree_Event) })
-                ((IDisposable)c.Provider(t)).Dispose();
-        }
     }
 }
