@@ -45,7 +45,7 @@ namespace MelmeDor
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		[DispId(-4)]
 		[TypeLibFunc((short)0x40)]
-		new System.Collections.IEnumerator GetEnumerator();
+		System.Collections.IEnumerator GetEnumerator();
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(1610809350)]
