@@ -6,14 +6,13 @@ namespace ValteMex.Logging
 {
     /// <summary>
     /// Leveled log over System.Diagnostics.Trace; one instance per class, named after the class
-    /// that creates it. The level is set by Configure, or by the VALTEMEX_LOG_LEVEL variable
-    /// (Debug, Info, Warn, Error, Fatal; default Warn).
+    /// that creates it. The level is set by Configure (Debug, Info, Warn, Error, Fatal; default Warn).
     /// </summary>
     public class Log
     {
         enum Level { Debug, Info, Warn, Error, Fatal }
 
-        static Level _threshold = ReadLevel(Environment.GetEnvironmentVariable("VALTEMEX_LOG_LEVEL"));
+        static Level _threshold = Level.Warn;
 
         readonly string _name;
 
