@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -94,6 +95,11 @@ namespace SqlProvider.Tests
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+
+            byte[] bytes = Service.Query("SELECT n.LastSync, s.LastSync AS LocalSync FROM Net.Nodes n INNER JOIN Net.LocalSyncs s ON s.NodeID = n.NodeID WHERE n.NodeID = 1",
+                new QueryOptions(ValteMex.InformationService.Core.QueryOutputFormat.DataTable));
+            DataRow row = ((DataTable)new DataContractSerializer(typeof(DataTable)).ReadObject(new MemoryStream(bytes))).Rows[0];
+            Assert.Equal(new[] { DateTimeKind.Utc, DateTimeKind.Local }, new[] { ((DateTime)row[0]).Kind, ((DateTime)row[1]).Kind });
         }
 
         [Fact]

@@ -44,9 +44,10 @@ namespace ValteMex.InformationService.Serialization
                 {
                     DateTimeKind col = ColumnTypeHelper.GetDateTimeKind(select, columns[i], schema);
                     columnsWithDateTime.Add(i, col);
-                    // DateTime columns are stored as UTC in the table and each value is then
-                    // tagged with the kind the schema gives that column.
-                    c.DateTimeMode = DataSetDateTime.Utc;
+                    // Each DateTime column holds its values in the kind the schema gives it, and
+                    // each value is then tagged with that kind.
+                    c.DateTimeMode = col == DateTimeKind.Local ? DataSetDateTime.Local
+                        : col == DateTimeKind.Unspecified ? DataSetDateTime.Unspecified : DataSetDateTime.Utc;
                 }
             }
 

@@ -7,11 +7,12 @@ namespace ValteMex.Data.Entity
     public static class ColumnTypeHelper
     {
         /// <summary>
-        /// The schema carries no time zone for stored dates, so every DateTime column is read as UTC.
+        /// The kind the schema gives the property a DateTime column reads (dateTimeKind on &lt;property&gt;);
+        /// UTC when it gives none or the column is computed.
         /// </summary>
         public static DateTimeKind GetDateTimeKind(SelectStatement select, ColumnExpression column, ISchema schema)
         {
-            return DateTimeKind.Utc;
+            return column.Binding == null ? DateTimeKind.Utc : column.Binding.Property.DateTimeKind ?? DateTimeKind.Utc;
         }
     }
 }

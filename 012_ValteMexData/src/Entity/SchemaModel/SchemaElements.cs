@@ -165,6 +165,9 @@ namespace ValteMex.Data.Entity.SchemaModel
         /// <summary>"XmlStore" for properties kept in an entity's XML store; empty otherwise.</summary>
         public string Kind { get; set; }
 
+        /// <summary>The kind of a DateTime property's stored values; null when the schema gives none.</summary>
+        public DateTimeKind? DateTimeKind { get; set; }
+
         internal Property InheritedBy(EntityType owner)
         {
             var copy = (Property)MemberwiseClone();

@@ -68,6 +68,12 @@ namespace ValteMex.Data.Entity.SchemaModel
             return value == null ? (bool?)null : bool.Parse(value);
         }
 
+        static DateTimeKind? DateKind(XElement e, string name)
+        {
+            string value = Attr(e, name);
+            return value == null ? (DateTimeKind?)null : (DateTimeKind)Enum.Parse(typeof(DateTimeKind), value);
+        }
+
         static ProviderElement ParseProvider(XElement e)
         {
             var provider = new ProviderElement { Name = Required(e, "name"), TypeName = Required(e, "type") };
@@ -110,7 +116,8 @@ namespace ValteMex.Data.Entity.SchemaModel
                     MinValue = Attr(p, "minValue"),
                     MaxValue = Attr(p, "maxValue"),
                     DefaultValue = Attr(p, "defaultValue"),
-                    Kind = Attr(p, "kind")
+                    Kind = Attr(p, "kind"),
+                    DateTimeKind = DateKind(p, "dateTimeKind")
                 });
             }
             foreach (XElement v in e.Elements("verb"))

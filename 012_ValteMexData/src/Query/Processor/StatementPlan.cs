@@ -96,6 +96,8 @@ namespace ValteMex.Data.Query.Processor
             {
                 Node node = Compile(columns[i].Expression, _group);
                 _output.Add(node);
+                var name = columns[i].Expression as EntityExpression;
+                columns[i].Binding = name == null ? null : Resolve(name);
                 var column = node as ColNode;
                 if (column != null && column.Ref.Ordinal == -1)
                 {

@@ -191,6 +191,9 @@ namespace ValteMex.Data.SWQL.AST
         {
         }
 
+        /// <summary>The property the binder resolved this column to; null for a computed column.</summary>
+        public PropertyRef Binding { get; set; }
+
         public override void Accept(DefaultSwqlExpressionVisitor visitor)
         {
             visitor.Visit(this);
