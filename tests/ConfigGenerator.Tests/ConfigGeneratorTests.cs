@@ -124,6 +124,9 @@ namespace ConfigGenerator.Tests
             Assert.Equal(new[] { "Interface", "Interface to change", "ListBox" }, new[] { iface.Label, iface.Description, iface.DisplayType });
             Assert.Equal("VLAN", header.Parameters["@Vlan"].Label);
 
+            header.Parse(Header.Replace("\r\n", "\n"));
+            Assert.Equal("VLAN", header.Parameters["@Vlan"].Label);
+
             header.Parse(Header.Replace("/*", "// no header"));
             Assert.Empty(header.Parameters);
         }

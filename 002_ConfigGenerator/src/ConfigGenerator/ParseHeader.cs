@@ -175,9 +175,8 @@ namespace ConfigGenerator
 		public static string[] splitLines(string input)
 		{
 			
-			//This pattern replace may need to be checked cross-platform if anyone wants to port
-			//to Mac, Linux, etc.
-			Regex regex = new Regex("\r\n");
+			//Splits on either line break: "\r\n" (Windows) or "\n" (a text box off Windows).
+			Regex regex = new Regex("\r?\n");
 			return regex.Split(input);
 		}
 
