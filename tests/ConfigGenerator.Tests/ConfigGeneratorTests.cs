@@ -164,6 +164,10 @@ namespace ConfigGenerator.Tests
                     Assert.Equal(new[] { "junos_fan", "netadmin", "switchguy" }, Column(list.listView1, 1));
                     click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(1) });
                     Assert.Equal(new[] { "switchguy", "netadmin", "junos_fan" }, Column(list.listView1, 1));
+                    click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(2) });
+                    Assert.Equal(new[] { "106", "107", "108" }, list.listView1.Items.Cast<ListViewItem>().Select(i => i.Name));
+                    click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(2) });
+                    Assert.Equal(new[] { "108", "107", "106" }, list.listView1.Items.Cast<ListViewItem>().Select(i => i.Name));
                 }
             });
         }

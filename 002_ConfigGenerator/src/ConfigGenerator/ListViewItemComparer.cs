@@ -17,7 +17,10 @@ namespace ConfigGenerator
 
         public int Compare(object x, object y)
         {
-            int result = String.Compare(((ListViewItem)x).SubItems[column].Text, ((ListViewItem)y).SubItems[column].Text, StringComparison.CurrentCulture);
+            ListViewItem a = (ListViewItem)x, b = (ListViewItem)y;
+            // The third column, "Publication Date", compares the items' dates, not their text.
+            int result = column == 2 ? DateTime.Compare(((ThwackItem)a.Tag).PubDate, ((ThwackItem)b.Tag).PubDate)
+                : String.Compare(a.SubItems[column].Text, b.SubItems[column].Text, StringComparison.CurrentCulture);
             return order == SortOrder.Descending ? -result : result;
         }
     }
