@@ -28,78 +28,140 @@ namespace ConfigGenerator
             Properties.Resources.title_edit_configtemplate, Properties.Resources.title_define_variables, Properties.Resources.title_view_output
         };
 
-        internal readonly Panel[] pages = new Panel[5];
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.PictureBox picStep;
+        private System.Windows.Forms.PictureBox picTitle;
+        internal System.Windows.Forms.Button btnBack;
+        internal System.Windows.Forms.Button btnNext;
+        private System.Windows.Forms.Panel pnlChooseDevice;
+        private System.Windows.Forms.Panel pnlChooseTemplate;
+        private System.Windows.Forms.Panel pnlEditTemplate;
+        private System.Windows.Forms.Panel pnlDefineVariables;
+        private System.Windows.Forms.Panel pnlViewOutput;
+        internal System.Windows.Forms.DataGridView gridDevices;
+        internal ThwackListControl thwackListControl;
+        internal System.Windows.Forms.TextBox txtScript;
+        internal System.Windows.Forms.TableLayoutPanel tblVariables;
+        internal System.Windows.Forms.PictureBox picFailed;
+        internal System.Windows.Forms.TextBox txtOutput;
+        internal readonly Panel[] pages;
         internal WizardItem current;
-        internal DataGridView gridDevices = new DataGridView();
-        internal ThwackListControl thwackListControl = new ThwackListControl();
-        internal TextBox txtScript = new TextBox();
-        internal TableLayoutPanel tblVariables = new TableLayoutPanel();
-        internal TextBox txtOutput = new TextBox();
-        internal PictureBox picFailed = new PictureBox();
-        internal Button btnBack = new Button();
-        internal Button btnNext = new Button();
         internal ConfigTemplate template = new ConfigTemplate();
         internal string device;
         private AdvancedTask task;
         private readonly List<KeyValuePair<TaskArgumentList, Control>> inputs = new List<KeyValuePair<TaskArgumentList, Control>>();
-        private readonly PictureBox picStep = new PictureBox();
-        private readonly PictureBox picTitle = new PictureBox();
 
         public frmMain()
         {
-            this.Text = "Config Generator";
-            this.ClientSize = new Size(900, 590);
-            this.BackgroundImage = Properties.Resources.background;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            picStep.SetBounds(0, 0, 150, 590);
-            picStep.SizeMode = PictureBoxSizeMode.StretchImage;
-            picTitle.SetBounds(160, 6, 560, 48);
-            btnBack.Text = "< &Back";
-            btnBack.SetBounds(710, 558, 85, 25);
-            btnBack.Click += new EventHandler(btnBack_Click);
-            btnNext.Text = "&Next >";
-            btnNext.SetBounds(805, 558, 85, 25);
-            btnNext.Click += new EventHandler(btnNext_Click);
-            this.Controls.AddRange(new Control[] { picStep, picTitle, btnBack, btnNext });
-            for (int i = 0; i < pages.Length; i++)
-            {
-                pages[i] = new Panel();
-                pages[i].SetBounds(160, 60, 730, 490);
-                pages[i].AutoScroll = true;
-                pages[i].Visible = false;
-                this.Controls.Add(pages[i]);
-            }
-
-            gridDevices.Dock = DockStyle.Fill;
-            gridDevices.ReadOnly = true;
-            gridDevices.AllowUserToAddRows = false;
-            gridDevices.MultiSelect = false;
-            gridDevices.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            pages[(int)WizardItem.chooseDevice].Controls.Add(gridDevices);
-            thwackListControl.Location = new Point(0, 0);
-            pages[(int)WizardItem.chooseTemplate].Controls.Add(thwackListControl);
-            txtScript.Multiline = true;
-            txtScript.ScrollBars = ScrollBars.Both;
-            txtScript.WordWrap = false;
-            txtScript.AcceptsTab = true;
-            txtScript.Font = new Font(FontFamily.GenericMonospace, 9F);
-            txtScript.Dock = DockStyle.Fill;
-            pages[(int)WizardItem.editTemplate].Controls.Add(txtScript);
-            tblVariables.Dock = DockStyle.Fill;
-            tblVariables.AutoScroll = true;
-            tblVariables.ColumnCount = 3;
-            pages[(int)WizardItem.defineVariables].Controls.Add(tblVariables);
-            txtOutput.Multiline = true;
-            txtOutput.ReadOnly = true;
-            txtOutput.ScrollBars = ScrollBars.Both;
-            txtOutput.WordWrap = false;
-            txtOutput.Font = txtScript.Font;
-            txtOutput.SetBounds(0, 22, 730, 468);
-            picFailed.Image = Properties.Resources.failed_16x16;
-            picFailed.SetBounds(0, 2, 16, 16);
-            pages[(int)WizardItem.ViewOutput].Controls.AddRange(new Control[] { picFailed, txtOutput });
+            InitializeComponent();
+            pages = new Panel[] { pnlChooseDevice, pnlChooseTemplate, pnlEditTemplate, pnlDefineVariables, pnlViewOutput };
             ShowPage(WizardItem.chooseDevice);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.picStep = new System.Windows.Forms.PictureBox();
+            this.picTitle = new System.Windows.Forms.PictureBox();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
+            this.pnlChooseDevice = new System.Windows.Forms.Panel();
+            this.pnlChooseTemplate = new System.Windows.Forms.Panel();
+            this.pnlEditTemplate = new System.Windows.Forms.Panel();
+            this.pnlDefineVariables = new System.Windows.Forms.Panel();
+            this.pnlViewOutput = new System.Windows.Forms.Panel();
+            this.gridDevices = new System.Windows.Forms.DataGridView();
+            this.thwackListControl = new ConfigGenerator.ThwackListControl();
+            this.txtScript = new System.Windows.Forms.TextBox();
+            this.tblVariables = new System.Windows.Forms.TableLayoutPanel();
+            this.picFailed = new System.Windows.Forms.PictureBox();
+            this.txtOutput = new System.Windows.Forms.TextBox();
+            this.picStep.Location = new System.Drawing.Point(0, 0);
+            this.picStep.Size = new System.Drawing.Size(150, 590);
+            this.picStep.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.picTitle.Location = new System.Drawing.Point(160, 6);
+            this.picTitle.Size = new System.Drawing.Size(560, 48);
+            this.btnBack.Text = "< &Back";
+            this.btnBack.Location = new System.Drawing.Point(710, 558);
+            this.btnBack.Size = new System.Drawing.Size(85, 25);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            this.btnNext.Text = "&Next >";
+            this.btnNext.Location = new System.Drawing.Point(805, 558);
+            this.btnNext.Size = new System.Drawing.Size(85, 25);
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
+            this.pnlChooseDevice.Controls.Add(this.gridDevices);
+            this.pnlChooseDevice.Location = new System.Drawing.Point(160, 60);
+            this.pnlChooseDevice.Size = new System.Drawing.Size(730, 490);
+            this.pnlChooseDevice.AutoScroll = true;
+            this.pnlChooseDevice.Visible = false;
+            this.pnlChooseTemplate.Controls.Add(this.thwackListControl);
+            this.pnlChooseTemplate.Location = new System.Drawing.Point(160, 60);
+            this.pnlChooseTemplate.Size = new System.Drawing.Size(730, 490);
+            this.pnlChooseTemplate.AutoScroll = true;
+            this.pnlChooseTemplate.Visible = false;
+            this.pnlEditTemplate.Controls.Add(this.txtScript);
+            this.pnlEditTemplate.Location = new System.Drawing.Point(160, 60);
+            this.pnlEditTemplate.Size = new System.Drawing.Size(730, 490);
+            this.pnlEditTemplate.AutoScroll = true;
+            this.pnlEditTemplate.Visible = false;
+            this.pnlDefineVariables.Controls.Add(this.tblVariables);
+            this.pnlDefineVariables.Location = new System.Drawing.Point(160, 60);
+            this.pnlDefineVariables.Size = new System.Drawing.Size(730, 490);
+            this.pnlDefineVariables.AutoScroll = true;
+            this.pnlDefineVariables.Visible = false;
+            this.pnlViewOutput.Controls.Add(this.picFailed);
+            this.pnlViewOutput.Controls.Add(this.txtOutput);
+            this.pnlViewOutput.Location = new System.Drawing.Point(160, 60);
+            this.pnlViewOutput.Size = new System.Drawing.Size(730, 490);
+            this.pnlViewOutput.AutoScroll = true;
+            this.pnlViewOutput.Visible = false;
+            this.gridDevices.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridDevices.ReadOnly = true;
+            this.gridDevices.AllowUserToAddRows = false;
+            this.gridDevices.MultiSelect = false;
+            this.gridDevices.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.thwackListControl.Location = new System.Drawing.Point(0, 0);
+            this.txtScript.Multiline = true;
+            this.txtScript.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtScript.WordWrap = false;
+            this.txtScript.AcceptsTab = true;
+            this.txtScript.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9F);
+            this.txtScript.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblVariables.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblVariables.AutoScroll = true;
+            this.tblVariables.ColumnCount = 3;
+            this.picFailed.Image = Properties.Resources.failed_16x16;
+            this.picFailed.Location = new System.Drawing.Point(0, 2);
+            this.picFailed.Size = new System.Drawing.Size(16, 16);
+            this.txtOutput.Multiline = true;
+            this.txtOutput.ReadOnly = true;
+            this.txtOutput.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtOutput.WordWrap = false;
+            this.txtOutput.Font = this.txtScript.Font;
+            this.txtOutput.Location = new System.Drawing.Point(0, 22);
+            this.txtOutput.Size = new System.Drawing.Size(730, 468);
+            this.Controls.Add(this.picStep);
+            this.Controls.Add(this.picTitle);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnNext);
+            this.Controls.Add(this.pnlChooseDevice);
+            this.Controls.Add(this.pnlChooseTemplate);
+            this.Controls.Add(this.pnlEditTemplate);
+            this.Controls.Add(this.pnlDefineVariables);
+            this.Controls.Add(this.pnlViewOutput);
+            this.Text = "Config Generator";
+            this.ClientSize = new System.Drawing.Size(900, 590);
+            this.BackgroundImage = Properties.Resources.background;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
         }
 
         internal void ShowPage(WizardItem item)

@@ -1,52 +1,74 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace ConfigGenerator
 {
     public class frmThwackCredentials : Form
     {
-        internal TextBox txtUsername = new TextBox();
-        internal TextBox txtPassword = new TextBox();
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label lblUsername;
+        internal System.Windows.Forms.TextBox txtUsername;
+        private System.Windows.Forms.Label lblPassword;
+        internal System.Windows.Forms.TextBox txtPassword;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
 
         public frmThwackCredentials()
         {
-            Button btnOK = new Button();
-            Button btnCancel = new Button();
-            AddRow("&Username:", txtUsername, 12);
-            AddRow("&Password:", txtPassword, 40);
+            InitializeComponent();
             txtUsername.Text = CurrentConfig.Instance.ThwackUsername;
             txtPassword.Text = CurrentConfig.Instance.ThwackPassword;
-            txtPassword.UseSystemPasswordChar = true;
-            btnOK.Text = "OK";
-            btnOK.DialogResult = DialogResult.OK;
-            btnOK.Location = new Point(122, 74);
-            btnOK.Click += new EventHandler(btnOK_Click);
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(204, 74);
-            this.Controls.Add(btnOK);
-            this.Controls.Add(btnCancel);
-            this.AcceptButton = btnOK;
-            this.CancelButton = btnCancel;
-            this.Text = "thwack Credentials";
-            this.ClientSize = new Size(290, 108);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
         }
 
-        private void AddRow(string text, TextBox box, int top)
+        protected override void Dispose(bool disposing)
         {
-            Label label = new Label();
-            label.Text = text;
-            label.Location = new Point(12, top + 3);
-            label.AutoSize = true;
-            box.Location = new Point(90, top);
-            box.Width = 188;
-            this.Controls.Add(label);
-            this.Controls.Add(box);
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblUsername = new System.Windows.Forms.Label();
+            this.txtUsername = new System.Windows.Forms.TextBox();
+            this.lblPassword = new System.Windows.Forms.Label();
+            this.txtPassword = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.lblUsername.Text = "&Username:";
+            this.lblUsername.Location = new System.Drawing.Point(12, 15);
+            this.lblUsername.AutoSize = true;
+            this.txtUsername.Location = new System.Drawing.Point(90, 12);
+            this.txtUsername.Width = 188;
+            this.lblPassword.Text = "&Password:";
+            this.lblPassword.Location = new System.Drawing.Point(12, 43);
+            this.lblPassword.AutoSize = true;
+            this.txtPassword.Location = new System.Drawing.Point(90, 40);
+            this.txtPassword.Width = 188;
+            this.txtPassword.UseSystemPasswordChar = true;
+            this.btnOK.Text = "OK";
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(122, 74);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(204, 74);
+            this.Controls.Add(this.lblUsername);
+            this.Controls.Add(this.txtUsername);
+            this.Controls.Add(this.lblPassword);
+            this.Controls.Add(this.txtPassword);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnCancel;
+            this.Text = "thwack Credentials";
+            this.ClientSize = new System.Drawing.Size(290, 108);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
