@@ -231,6 +231,10 @@ namespace ConfigGenerator.Tests
                     Assert.Equal("[NodeID=1]", wizard.device);
 
                     Assert.Equal(WizardItem.chooseTemplate, wizard.current);
+                    wizard.txtFilter.Text = "Juniper";
+                    Assert.Equal(new[] { "Login banner" }, Column(wizard.thwackListControl.listView1, 0));
+                    wizard.txtFilter.Text = "";
+                    Assert.Equal(3, wizard.thwackListControl.listView1.Items.Count);
                     wizard.thwackListControl.listView1.Items["106"].Selected = true;
                     wizard.btnNext.PerformClick();
 

@@ -40,6 +40,7 @@ namespace ConfigGenerator
         private System.Windows.Forms.Panel pnlViewOutput;
         internal System.Windows.Forms.DataGridView gridDevices;
         internal ThwackListControl thwackListControl;
+        internal System.Windows.Forms.TextBox txtFilter;
         internal System.Windows.Forms.TextBox txtScript;
         internal System.Windows.Forms.TableLayoutPanel tblVariables;
         internal System.Windows.Forms.PictureBox picFailed;
@@ -80,6 +81,7 @@ namespace ConfigGenerator
             this.pnlViewOutput = new System.Windows.Forms.Panel();
             this.gridDevices = new System.Windows.Forms.DataGridView();
             this.thwackListControl = new ConfigGenerator.ThwackListControl();
+            this.txtFilter = new System.Windows.Forms.TextBox();
             this.txtScript = new System.Windows.Forms.TextBox();
             this.tblVariables = new System.Windows.Forms.TableLayoutPanel();
             this.picFailed = new System.Windows.Forms.PictureBox();
@@ -103,6 +105,7 @@ namespace ConfigGenerator
             this.pnlChooseDevice.AutoScroll = true;
             this.pnlChooseDevice.Visible = false;
             this.pnlChooseTemplate.Controls.Add(this.thwackListControl);
+            this.pnlChooseTemplate.Controls.Add(this.txtFilter);
             this.pnlChooseTemplate.Location = new System.Drawing.Point(160, 60);
             this.pnlChooseTemplate.Size = new System.Drawing.Size(730, 490);
             this.pnlChooseTemplate.AutoScroll = true;
@@ -129,6 +132,9 @@ namespace ConfigGenerator
             this.gridDevices.MultiSelect = false;
             this.gridDevices.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.thwackListControl.Location = new System.Drawing.Point(0, 0);
+            this.txtFilter.Location = new System.Drawing.Point(5, 458);
+            this.txtFilter.Width = 200;
+            this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             this.txtScript.Multiline = true;
             this.txtScript.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtScript.WordWrap = false;
@@ -258,6 +264,12 @@ namespace ConfigGenerator
         private void btnBack_Click(object sender, EventArgs e)
         {
             ShowPage(current - 1);
+        }
+
+        private void txtFilter_TextChanged(object sender, EventArgs e)
+        {
+            thwackListControl.CurrentFilter = txtFilter.Text;
+            thwackListControl.LoadTheList();
         }
 
         private void FillVariables()
