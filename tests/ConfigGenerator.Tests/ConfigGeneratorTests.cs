@@ -124,6 +124,9 @@ namespace ConfigGenerator.Tests
             Assert.Equal(new[] { "Interface", "Interface to change", "ListBox" }, new[] { iface.Label, iface.Description, iface.DisplayType });
             Assert.Equal("VLAN", header.Parameters["@Vlan"].Label);
 
+            header.Parse(Header.Replace("\r\n", "\n"));
+            Assert.Equal("VLAN", header.Parameters["@Vlan"].Label);
+
             header.Parse(Header.Replace("/*", "// no header"));
             Assert.Empty(header.Parameters);
         }
@@ -161,6 +164,10 @@ namespace ConfigGenerator.Tests
                     Assert.Equal(new[] { "junos_fan", "netadmin", "switchguy" }, Column(list.listView1, 1));
                     click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(1) });
                     Assert.Equal(new[] { "switchguy", "netadmin", "junos_fan" }, Column(list.listView1, 1));
+                    click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(2) });
+                    Assert.Equal(new[] { "106", "107", "108" }, list.listView1.Items.Cast<ListViewItem>().Select(i => i.Name));
+                    click.Invoke(list.listView1, new object[] { new ColumnClickEventArgs(2) });
+                    Assert.Equal(new[] { "108", "107", "106" }, list.listView1.Items.Cast<ListViewItem>().Select(i => i.Name));
                 }
             });
         }
@@ -224,6 +231,10 @@ namespace ConfigGenerator.Tests
                     Assert.Equal("[NodeID=1]", wizard.device);
 
                     Assert.Equal(WizardItem.chooseTemplate, wizard.current);
+                    wizard.txtFilter.Text = "Juniper";
+                    Assert.Equal(new[] { "Login banner" }, Column(wizard.thwackListControl.listView1, 0));
+                    wizard.txtFilter.Text = "";
+                    Assert.Equal(3, wizard.thwackListControl.listView1.Items.Count);
                     wizard.thwackListControl.listView1.Items["106"].Selected = true;
                     wizard.btnNext.PerformClick();
 
