@@ -147,8 +147,8 @@ namespace ValteMex.InformationService.DataProviders
                             if (tuple.GetTypeInformation(i) == ValteMex.Data.Utility.TypeInformation.Char)
                             {
                                 // Char columns arrive as strings and only the first character is
-                                // kept; an empty string here would throw IndexOutOfRangeException.
-                                tuple[i] = dataReader.IsDBNull(i) ? System.DBNull.Value : (object)dataReader.GetString(i)[0];
+                                // kept; an empty string has none and is read as null.
+                                tuple[i] = dataReader.IsDBNull(i) || dataReader.GetString(i).Length == 0 ? System.DBNull.Value : (object)dataReader.GetString(i)[0];
                             }
                             else
                             {

@@ -23,8 +23,18 @@ namespace ValteMex.InformationService.DataProviders
             set
             {
                 _inactivityMs = value;
-                // Changing the interval also applies to a countdown that is already running.
-                _interactiveCountdown.Interval = value;
+                // Changing the interval also applies to a countdown that is already running. A
+                // one-shot countdown that has elapsed would start again on a new Interval, so it is
+                // released first by Start then Stop.
+                lock (_interactiveCountdown)
+                {
+                    if (!_interactiveCountdown.Enabled)
+                    {
+                        _interactiveCountdown.Start();
+                        _interactiveCountdown.Stop();
+                    }
+                    _interactiveCountdown.Interval = value;
+                }
             }
         }
 

@@ -108,11 +108,10 @@ namespace ValteMex.InformationService.DataProviders
                                 for (int i = 0; i < columnCount; i++)
                                 {
                                     // Char columns arrive as strings, so only the first character
-                                    // is kept; an empty non-null string would throw
-                                    // IndexOutOfRangeException here.
+                                    // is kept; an empty string has none and is read as null.
                                     if (tuple.GetTypeInformation(i) == ValteMex.Data.Utility.TypeInformation.Char)
                                     {
-                                        tuple[i] = reader.IsDBNull(i) ? DBNull.Value : (object)reader.GetString(i)[0];//we are getting varchar instead of char
+                                        tuple[i] = reader.IsDBNull(i) || reader.GetString(i).Length == 0 ? DBNull.Value : (object)reader.GetString(i)[0];//we are getting varchar instead of char
                                     }
                                     else
                                     {

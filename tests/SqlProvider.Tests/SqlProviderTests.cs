@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -106,6 +107,17 @@ namespace SqlProvider.Tests
         public void MissingTableGivesNoRows()
         {
             Assert.Empty(Rows("SELECT r.RouteID FROM Net.Routes r"));
+        }
+
+        [Fact]
+        public void CharColumnKeepsTheFirstCharacterAndARowWithEmptyText()
+        {
+            using (var connection = new SqlConnection(new StandInConnection().ConnectionString))
+            {
+                connection.Open();
+                new SqlCommand("CREATE TABLE Codes (CodeID INT, Code NVARCHAR(10)); INSERT INTO Codes VALUES (1, 'Up'); INSERT INTO Codes VALUES (2, '')", connection).ExecuteNonQuery();
+            }
+            Assert.Equal(new[] { "CodeID=1,Code=U", "CodeID=2,Code=" }, Rows("SELECT c.CodeID, c.Code FROM Net.Codes c ORDER BY c.CodeID"));
         }
 
         [Fact]
