@@ -277,7 +277,7 @@ namespace ConfigGenerator
                 }
             }
 
-            return fileid;
+            return -1;
         }
 
         // parses HTML input to get rid of all HTML tags,
@@ -328,6 +328,7 @@ namespace ConfigGenerator
                 if (letters[i] == '\n' && GotSomething != false)
                 {
                     lines++;
+                    lineLength = 0;
                 }
                 else if (letters[i] == '\n' && GotSomething == false)
                 {
@@ -355,7 +356,7 @@ namespace ConfigGenerator
                     // only copy if we need to
                     if (copyMe)
                     {
-                        if (lines <= MAX_LINES)
+                        if (lines < MAX_LINES)
                         {
                             sb.Append(letters[i]);
                         }

@@ -414,9 +414,10 @@ namespace ConfigGenerator
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.ContentLength = requestDataBytes.Length;
-                Stream newStream = request.GetRequestStream();
-                newStream.Write(requestDataBytes, 0, requestDataBytes.Length);
-                newStream.Close();
+                using (Stream newStream = request.GetRequestStream())
+                {
+                    newStream.Write(requestDataBytes, 0, requestDataBytes.Length);
+                }
 
                 response = request.GetResponse();
 
@@ -438,11 +439,16 @@ namespace ConfigGenerator
                 if (webResponse != null)
                 {
                     statusCode = webResponse.StatusCode;
+                    webResponse.Close();
                 }
             }
             catch(Exception)
             {
                 statusCode = HttpStatusCode.InternalServerError;
+            }
+            finally
+            {
+                if (response != null) { response.Close(); }
             }
             return statusCode;
         }
@@ -466,10 +472,11 @@ namespace ConfigGenerator
                 {
                     webBrowser1.Document?.OpenNew(false);
                     string header = string.Format("<p>fileid={0}</p>", selectedThwackItem.FileID);
+                    // Feed text is written encoded, as text: only the keyword elements become list items.
                     string tags = string.Format("<u>tags</u><OL STYLE='list-style-type: square'>{0}</OL>",
-                                                        selectedThwackItem.tags.Replace("keyword", "LI"));
+                                                        HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(selectedThwackItem.tags)).Replace("&lt;keyword&gt;", "<LI>").Replace("&lt;/keyword&gt;", "</LI>"));
                     string body = string.Format("{0}{1}{3}{4}{2}", HTML_HEAD,
-                                                                   selectedThwackItem.UnformattedDescription.Trim().Length > 0 ? selectedThwackItem.Description: selectedThwackItem.Title,
+                                                                   HttpUtility.HtmlEncode(selectedThwackItem.UnformattedDescription.Trim().Length > 0 ? selectedThwackItem.UnformattedDescription : selectedThwackItem.Title),
                                                                    HTML_TAIL,
                                                                    header, 
                                                                    tags);
