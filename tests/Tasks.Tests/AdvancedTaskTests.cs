@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using ValteMex.ConfigManagement.Core.Tasks;
@@ -118,19 +119,23 @@ Script Banner (int @First, int @Count, string @Host, string @Ip, string[] @Lines
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             string path = Path.Combine(dir, "backup.task");
-            File.WriteAllText(path, "script FromFile (int @a, int @b)\r\n{\r\n    cli sum @a and @b\r\n    int @c = @a + @b\r\n    cli {=@c}\r\n}\r\n");
+            File.WriteAllText(path, "script FromFile (int @a, int @b)\r\n{\r\n    cli sum @a and @b\r\n    int @c = @a + @b\r\n    cli {=@c}\r\n" +
+                "    if (@c > 41.5) cli {over 41.5}\r\n}\r\n");
+            CultureInfo culture = CultureInfo.CurrentCulture;
             try
             {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
                 var task = new AdvancedTask();
                 task.LoadScript(path);
                 Assert.Equal(2, task.argumentList.Count);
                 task.PopulateArguments("@a", "2");
                 task.PopulateArguments("@b", "40");
-                Assert.Equal(Lines("sum 2 and 40", "=42"), task.ExecuteScript());
+                Assert.Equal(Lines("sum 2 and 40", "=42", "over 41.5"), task.ExecuteScript());
                 Assert.Equal("backup", TaskLoader.LoadTaskFromFile(path).Name);
             }
             finally
             {
+                CultureInfo.CurrentCulture = culture;
                 Directory.Delete(dir, true);
             }
         }

@@ -181,8 +181,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 			{
 				case BinaryOperation.IsEqual:
                     // Equality tries numbers first, so "5" equals 5.0, and a null operand converts
-                    // to 0. If either side fails to convert, both are compared as text,
-                    // case-sensitively, so "abc" does not equal "ABC".
+                    // to 0. If either side fails to convert, both are compared as text (null as
+                    // empty text), case-sensitively, so "abc" does not equal "ABC".
                     try
                     {
                         o1 = Convert.ToDouble(o1);
@@ -190,8 +190,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                     }
                     catch
                     {
-                        o1 = o1.ToString();
-                        o2 = o2.ToString();
+                        o1 = Convert.ToString(o1);
+                        o2 = Convert.ToString(o2);
                     }
                     return o1.Equals(o2);
 
@@ -214,8 +214,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                     }
                     catch
                     {
-                        o1 = o1.ToString();
-                        o2 = o2.ToString();
+                        o1 = Convert.ToString(o1);
+                        o2 = Convert.ToString(o2);
                     }
                     return !o1.Equals(o2);
 				case BinaryOperation.Contains:
@@ -344,7 +344,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 					// Integer addition happens only when both values are boxed int exactly. Long,
 					// double or text operands fall to text joining, so 2 + "3" gives "23" and 2 +
 					// 1.5 gives "21.5".
-					if (o1.GetType() == typeof(int) && o2.GetType() == typeof(int))
+					if (o1 is int && o2 is int)
 					{
 						try
 						{

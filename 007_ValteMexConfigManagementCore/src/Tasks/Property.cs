@@ -52,6 +52,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             {
                 Description = this.Description,
                 DisplayName = this.DisplayName,
+                InstanceType = this.InstanceType,
                 IsMetric = this.IsMetric,
                 IsNavigable = this.IsNavigable,
                 Units = this.Units,

@@ -150,6 +150,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         {
             // A fresh builder per run keeps lines from an earlier run out of this result.
             config = new StringBuilder();
+            // Declarations met in the walk add their specs; they are dropped again after the run.
+            int declared = Task.ArgumentSpecs.Count;
             object o;
             foreach (ArgumentSpec arg in Task.ArgumentSpecs)
             {
@@ -165,7 +167,14 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                 }
             }
 
-            Task.Accept(this);
+            try
+            {
+                Task.Accept(this);
+            }
+            finally
+            {
+                Task.ArgumentSpecs.RemoveRange(declared, Task.ArgumentSpecs.Count - declared);
+            }
             return config.ToString();
         }
 

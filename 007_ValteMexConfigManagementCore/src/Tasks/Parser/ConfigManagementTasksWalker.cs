@@ -266,6 +266,9 @@ public class ConfigManagementTasksWalker : TreeParser
             	// empty list rather than null.
             	i = new System.Collections.Generic.List<ValteMex.ConfigManagement.Core.Tasks.AST.ArgumentSpec>();
 
+            	// The SCRIPT node is optional: a tree without it walks to an empty list.
+            	if ( input.LA(1) == SCRIPT ) 
+            	{
             	Match(input,SCRIPT,FOLLOW_SCRIPT_in_argumentSpecs80); 
             	// A DOWN marker appears only when SCRIPT has children. Without this check, a bare
             	// SCRIPT node would fail on a missing DOWN.
@@ -309,6 +312,7 @@ public class ConfigManagementTasksWalker : TreeParser
             	    loop1:
             		Match(input, TokenTypes.Up, null); 
 
+            	}
             	}
 
 
@@ -1811,9 +1815,9 @@ public class ConfigManagementTasksWalker : TreeParser
                     // C:\\Dev\\Main\\Platform\\ValteMex.Extensibility.Framework\\ValteMex.ConfigManagement.Core\\Tasks\\Grammar\\ConfigManagementTasksWalker.g:142:4: NUM_FLOAT
                     {
                     	p = (CommonTree)Match(input,NUM_FLOAT,FOLLOW_NUM_FLOAT_in_literalExpression784); 
-                    	// double.Parse follows the current culture's decimal separator, so "1.5"
-                    	// can fail or be read differently under a culture that uses a comma.
-                    	i = new ValteMex.ConfigManagement.Core.Tasks.AST.LiteralExpression(double.Parse((p != null ? p.Text : null)));
+                    	// The literal is read with the invariant culture, as the lexer's '.' is the
+                    	// decimal separator whatever the current culture.
+                    	i = new ValteMex.ConfigManagement.Core.Tasks.AST.LiteralExpression(double.Parse((p != null ? p.Text : null), System.Globalization.CultureInfo.InvariantCulture));
 
                     }
                     break;
