@@ -173,11 +173,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
         #region private static string Right(string param, int length)
         /// <summary>
-        /// Returns the last length characters and throws when the string is shorter than length.
+        /// Returns the last length characters, or the whole string when it is shorter than length.
         /// </summary>
         private static string Right(string param, int length)
 		{
-			string result = param.Substring(param.Length - length, length);
+			string result = param.Length < length ? param : param.Substring(param.Length - length, length);
 
 			return result;
 		}

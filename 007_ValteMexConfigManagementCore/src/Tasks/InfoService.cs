@@ -79,10 +79,14 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                            Logger.LogMessage("conContextOpen", Logger.Type.LogDebug, MethodBase.GetCurrentMethod());                          
                            localEndpointAddress = urlList[0];
                            localEndpointName = nameList[0];
+                           bindingConfiguration = "";
                        }
                                                 
                        // The binding setting comes only from the dynamic endpoint XML; without one
-                       // it keeps any earlier value, else username credentials are used.
+                       // username credentials are used.
+                       // A faulted or closed channel being replaced is aborted, which releases it.
+                       if (context != null)
+                           context.Proxy.Channel.Abort();
                        if (bindingConfiguration == "Windows")  //if call from APM
                        {
                            //Create context based on local sws
@@ -174,8 +178,12 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
                             localEndpointAddress = urlList[0];
                             localEndpointName = nameList[0];
+                            bindingConfiguration = "";
                         }
 
+                        // A broken or closed connection being replaced is closed first, which releases it.
+                        if (_connection != null)
+                            _connection.Close();
                         if (bindingConfiguration == "Windows")  //if call from APM
                         {
                             //Create context based on local sws

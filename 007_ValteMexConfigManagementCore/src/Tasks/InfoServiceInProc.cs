@@ -45,6 +45,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         {
             if (_connection == null || _connection.State != ConnectionState.Open)
             {
+                if (_connection != null)
+                    _connection.Close();
                 _connection = new InformationServiceConnection(AdvancedTask._SWISInprocService);
                 Logger.LogMessage("connopenInProc", Logger.Type.LogDebug, System.Reflection.MethodBase.GetCurrentMethod());
                 
