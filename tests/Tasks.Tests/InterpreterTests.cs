@@ -24,7 +24,7 @@ namespace Tasks.Tests
             Task script = TaskLoader.LoadTask("script Node (Net.Nodes @Node, int[] @Ports)\n{\n    int @intNext = 0\n" +
                 "    @Node.Caption = Upper(@Node.Caption)\n    exec @Node.Reboot(delay = 5)\n    foreach (@index in @Ports)\n    {\n" +
                 "        @intNext = @index + 1\n        cli {port @Node.Caption/@index next @intNext}\n    }\n" +
-                "    string @site = @Node.Location + 'lab'\n    if (@Node.Caption == @Node.Location) { cli {same} } else { cli {site @site} }\n}\n");
+                "    string @site = @Node.Location + 'lab'\n    if (@Node.Caption == @Node.Location) { cli {same} } else { cli {site @site @Node.Location} }\n}\n");
             Assert.Contains("@intNext int = 0", script.ToString());
             var interpreter = new TaskInterpreter { Task = script };
             interpreter.AddFunctions(typeof(ExtraFunctions));

@@ -449,8 +449,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         static Regex expressionFinder = new Regex(@"(\@\w+(\.\w+)*)");
 
         /// <summary>
-        /// Each match is parsed and evaluated as an expression and replaced by its string form; any
-        /// failure is rethrown naming the last matched text.
+        /// Each match is parsed and evaluated as an expression and replaced by its string form (null as
+        /// empty text); any failure is rethrown naming the last matched text.
         /// </summary>
         private string ReplaceVariables(string text)
         {
@@ -464,7 +464,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                         exprText = m.Groups[0].Value;
                         Expression expr = TaskLoader.ParseExpression(exprText);
                         object val = EvaluateExpression(expr);
-                        string s = val.ToString();
+                        string s = Convert.ToString(val);
                         return s;
                     }
                 );
