@@ -71,6 +71,12 @@ namespace Host.Tests
             XmlNodeList rows = reply.SelectNodes("//*[local-name()='queryResult']/*[local-name()='data']/*[local-name()='row']");
             Assert.Equal(2, rows.Count);
             Assert.Equal("core-rtr-01", rows[0].ChildNodes[1].InnerText);
+
+            Assert.Contains("<LastSync></LastSync>", QueryResultText(host.BaseAddress, "SELECT LastSync FROM Net.Nodes WHERE NodeID = 4", "Xml"));
+            reply = Ok(host.BaseAddress, "QueryXml", QueryXmlBody("SELECT n.Interfaces.Name FROM Net.Nodes n WHERE n.NodeID = 2 RETURN XML AUTO"));
+            XmlNodeList nodes = reply.SelectNodes("//*[local-name()='data']/*");
+            Assert.Equal(1, nodes.Count);
+            Assert.Equal(3, nodes[0].SelectNodes("*/*/*[local-name()='Name']").Count);
         }
 
         [Fact]
@@ -80,6 +86,10 @@ namespace Host.Tests
             Assert.Equal(HttpStatusCode.InternalServerError,
                 HostFixture.Soap(host.BaseAddress, "Query", QueryBody("SELECT Nope FROM Net.Nodes", "Xml"), out reply));
             Assert.Contains("Fault", reply.DocumentElement.InnerXml);
+
+            Assert.Equal(HttpStatusCode.InternalServerError, HostFixture.Soap(host.BaseAddress, "Query",
+                "<Query xmlns='" + HostFixture.Ns + "'><query>SELECT NodeID FROM Net.Nodes</query></Query>", out reply));
+            Assert.DoesNotContain("StackTrace", reply.OuterXml);
         }
 
         [Fact]
@@ -152,9 +162,11 @@ namespace Host.Tests
         {
             string address = HostFixture.Address();
             host.WritePlugin("Added", address, null, null);
+            File.Copy(Path.Combine(host.PluginsDir, "Added.plugin"), Path.Combine(host.PluginsDir, "AddedAgain.plugin"));
             Assert.True(HostFixture.WaitListening(address, true, 20000));
             Assert.True(HostFixture.WaitListening(host.BaseAddress, true, 20000));
 
+            File.Delete(Path.Combine(host.PluginsDir, "AddedAgain.plugin"));
             File.Delete(Path.Combine(host.PluginsDir, "Added.plugin"));
             Assert.True(HostFixture.WaitListening(address, false, 20000));
             Assert.True(HostFixture.WaitListening(host.BaseAddress, true, 20000));

@@ -119,7 +119,8 @@ namespace InformationService.Tests
 
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WatchedSchemas");
             string file = Path.Combine(folder, "Added.xml");
-            File.WriteAllText(file + ".tmp", "<schema namespace='Watched'><entity name='Thing'><property name='ID' type='System.Int32'/></entity></schema>");
+            File.WriteAllText(file + ".tmp", "<schema namespace='Watched'><entity name='Thing'><property name='ID' type='System.Int32'/>" +
+                "<verb name='Twice' method='Twice' codeBehind='InformationService.Tests.TestVerbs, InformationService.Tests'/></entity></schema>");
             File.Move(file + ".tmp", file);
             try
             {
@@ -130,11 +131,15 @@ namespace InformationService.Tests
                     rows = Rows(QueryTable(service, swql));
                 }
                 Assert.Equal(new[] { "Watched.Thing" }, rows);
+                Assert.Equal("7", service.Invoke("Watched.Thing", "Twice", VerbTests.Argument(7)).GetElementsByTagName("Value", "*")[0].InnerText);
             }
             finally
             {
                 File.Delete(file);
             }
+            for (int i = 0; i < 100 && Rows(QueryTable(service, swql)).Length > 0; i++)
+                Thread.Sleep(100);
+            Assert.Contains("not defined", FaultMessage(Assert.ThrowsAny<FaultException>(() => service.Invoke("Watched.Thing", "Twice", VerbTests.Argument(7)))));
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace InformationService.Tests
     {
         private static readonly InProcessInformationService Service = new InProcessInformationService();
 
-        private static XmlElement Argument(object value)
+        internal static XmlElement Argument(object value)
         {
             var doc = new XmlDocument();
             using (XmlWriter writer = doc.CreateNavigator().AppendChild())

@@ -63,6 +63,11 @@ namespace SqlProvider.Tests
             Assert.Equal(new[] { "Name=A1", "Name=A2" }, Rows("SELECT Nodes.Interfaces.Name FROM Net.Nodes WHERE NodeID='5'"));
             Assert.Equal(new[] { "Caption=core-rtr-01,Name=GigabitEthernet0/0", "Caption=core-rtr-01,Name=GigabitEthernet0/1", "Caption=edge-sw-02,Name=FastEthernet0/1" },
                 Rows("SELECT TOP 3 n.Caption, n.Interfaces.Name FROM Net.Nodes n WHERE n.Vendor = 'Cisco' ORDER BY n.Interfaces.InterfaceID"));
+
+            var nested = new XmlDocument();
+            nested.Load(Service.Query(new ValteMex.InformationService.Core.QueryXmlRequest(
+                "SELECT n.Interfaces.Name FROM Net.Nodes n WHERE n.MachineType = 'Catalyst 2960' RETURN XML AUTO")).GetReaderAtBodyContents());
+            Assert.Equal(3, nested.SelectNodes("//*[local-name()='data']/*[local-name()='n']/*/*/*[local-name()='Name']").Count);
         }
 
         [Fact]

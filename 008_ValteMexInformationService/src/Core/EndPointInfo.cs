@@ -69,9 +69,9 @@ namespace ValteMex.InformationService.Core
 
         public IEnumerable<IDataProvider> DataProviders
         {
-            // Read without the lock, so it can see the dictionary while a reload is clearing or
-            // refilling it.
-            get { return _dataProviders.Values; }
+            // A copy taken under the lock, so a reload clearing or refilling the dictionary cannot
+            // disturb the caller's enumeration.
+            get { lock (_thisLock) return _dataProviders.Values.ToList(); }
         }
 
         public string Name { get { return _name; } }
@@ -221,10 +221,10 @@ namespace ValteMex.InformationService.Core
             if (!_schema.Providers.TryGetValue(providerName, out providerElement))
                 throw new InvalidOperationException(string.Format("Unknwon provider {0}", providerName));
 
-            // Type.GetType returns null for a name it cannot resolve, and Activator.CreateInstance
-            // then throws ArgumentNullException, which the caller does not catch.
+            // Type.GetType returns null for a name it cannot resolve; that provider then counts
+            // as not found, like one of the wrong type.
             var providerType = Type.GetType(providerElement.TypeName);
-            var createdProvider = Activator.CreateInstance(providerType) as DataProvider;
+            var createdProvider = providerType == null ? null : Activator.CreateInstance(providerType) as DataProvider;
             if (createdProvider == null)
                 throw new InvalidOperationException(
                     string.Format("Error creating an instance of provider [{0}]", providerElement.TypeName));
@@ -237,6 +237,8 @@ namespace ValteMex.InformationService.Core
 
         private void RefreshVerbCache()
         {
+            // A fresh cache, so verbs removed or changed in the schema do not stay registered.
+            _verbCache = new VerbCache();
             foreach (var entity in _schema.Entities)
             {
                 foreach (var verb in entity.Verbs)
@@ -300,9 +302,8 @@ namespace ValteMex.InformationService.Core
 
         private void EndpointInfo_SchemaChanged(object sender, EventArgs e)
         {
-            // Runs the full reload, watchers included, outside the lock, unlike the file-change
-            // path.
-            Initialize();
+            // Reloads under the lock as the file-change path does, and adds no watchers.
+            OnRepositoryChanged(sender);
         }
 
         /// <summary>

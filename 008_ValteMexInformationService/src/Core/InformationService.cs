@@ -22,7 +22,7 @@ namespace ValteMex.InformationService.Core
 	/// </summary>
 	[ServiceBehavior(
         Name = "InformationService",
-        IncludeExceptionDetailInFaults = true,
+        IncludeExceptionDetailInFaults = false,
         InstanceContextMode = InstanceContextMode.Single,
         ConcurrencyMode = ConcurrencyMode.Multiple)]
     class InformationService : IInformationService

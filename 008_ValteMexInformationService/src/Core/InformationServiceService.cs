@@ -228,6 +228,7 @@ namespace ValteMex.InformationService.Core
                 _serviceHosts.ForEach(Stop);
                 _serviceHosts.Clear();  
             }
+            AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
             EventLogging.WriteEntry("Information Service communication stopped.");
         }
 

@@ -16,6 +16,8 @@ namespace ValteMex.InformationService.Plugins
         private IPluginStore pluginStore;
         private readonly string baseAddress;
         private List<RunningPlugin> runningPlugins = new List<RunningPlugin>();
+        // Taken by every start and stop, as the store's change event comes on a timer thread.
+        private readonly object thisLock = new object();
 
         public static PluginManager CreateDefault()
         {
@@ -47,20 +49,26 @@ namespace ValteMex.InformationService.Plugins
         void pluginStore_ContentChanged(object sender, EventArgs e)
         {
             // When plugins change, completely reload all the plugins
-            StopPlugins();
-            StartPlugins();
+            lock (thisLock)
+            {
+                StopPlugins();
+                StartPlugins();
+            }
         }
 
         public void StartPlugins()
         {
-            // Guards against starting a second copy of each plugin.
-            if (this.runningPlugins.Count > 0)
+            lock (thisLock)
             {
-                throw new InvalidOperationException("Can't start plugins while there are already plugins running.");
-            }
+                // Guards against starting a second copy of each plugin.
+                if (this.runningPlugins.Count > 0)
+                {
+                    throw new InvalidOperationException("Can't start plugins while there are already plugins running.");
+                }
 
-            var allPluginInfos = this.pluginStore.GetPlugins();
-            this.runningPlugins.AddRange(this.StartPlugins(allPluginInfos));
+                var allPluginInfos = this.pluginStore.GetPlugins();
+                this.runningPlugins.AddRange(this.StartPlugins(allPluginInfos));
+            }
         }
 
         private IList<RunningPlugin> StartPlugins(IEnumerable<PluginInfo> plugins)
@@ -96,8 +104,11 @@ namespace ValteMex.InformationService.Plugins
         {
             // Clear runs only after every Stop returns; if a Stop throws, the list is left intact
             // and a later StartPlugins will refuse to run.
-            this.runningPlugins.ForEach(plugin => plugin.Stop());
-            this.runningPlugins.Clear();
+            lock (thisLock)
+            {
+                this.runningPlugins.ForEach(plugin => plugin.Stop());
+                this.runningPlugins.Clear();
+            }
         }
     }
 

@@ -19,13 +19,13 @@ namespace ValteMex.InformationService.Plugins
         static readonly Log log = new Log();
 
         /// <summary>
-        /// GetValue returns null when "PluginsDir" is absent, and the constructor then rejects it.
+        /// Null when the key or its "PluginsDir" value is absent, and the constructor then rejects it.
         /// </summary>
         static internal string GetDefaultManifestRootPath()
         {
             using (RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"Software\ValteMex\InformationService"))
             {
-                return (string)regKey.GetValue("PluginsDir");
+                return regKey == null ? null : (string)regKey.GetValue("PluginsDir");
             }
         }
 
@@ -169,7 +169,10 @@ namespace ValteMex.InformationService.Plugins
                     foreach (String pluginFile in Directory.GetFiles(manifestRootPath, "*.plugin"))
                     {
                         PluginInfo pluginInfo = ProcessFile(pluginFile);
-                        if (pluginInfo != null)
+                        // A second manifest with a name already taken is skipped like a bad one.
+                        if (pluginInfo != null && newPlugins.ContainsKey(pluginInfo.Name))
+                            log.WarnFormat("Plug-in manifest {0} is skipped: plug-in {1} is already defined", pluginFile, pluginInfo.Name);
+                        else if (pluginInfo != null)
                             newPlugins.Add(pluginInfo.Name, pluginInfo);
                     }
 

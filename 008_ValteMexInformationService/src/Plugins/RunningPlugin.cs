@@ -24,8 +24,8 @@ namespace ValteMex.InformationService.Plugins
         }
 
         /// <summary>
-        /// Creates the domain and then starts the service; a failure while starting leaves the
-        /// created domain unreleased.
+        /// Creates the domain and then starts the service; a failure while starting unloads the
+        /// created domain.
         /// </summary>
         public static RunningPlugin Start(PluginInfo pluginInfo, string baseAddress)
         {
@@ -41,7 +41,15 @@ namespace ValteMex.InformationService.Plugins
             log.DebugFormat("Starting {0} plugin with config file {1} and base address {2}.", pluginInfo.Name, pluginInfo.ConfigurationFilePath, baseAddress);
             RunningPlugin plugin = new RunningPlugin(pluginInfo);
             plugin.appDomain = plugin.CreatePluginAppDomain(pluginInfo);
-            plugin.service = plugin.StartInformationService(plugin.appDomain, baseAddress);
+            try
+            {
+                plugin.service = plugin.StartInformationService(plugin.appDomain, baseAddress);
+            }
+            catch
+            {
+                AppDomain.Unload(plugin.appDomain);
+                throw;
+            }
 
             return plugin;
         }

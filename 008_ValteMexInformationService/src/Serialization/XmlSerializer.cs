@@ -383,6 +383,19 @@ namespace ValteMex.InformationService.Serialization
                     {
                         thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
                         hashTable.Add(hash, thisEntity);
+
+                        if (containerName.Length > 0)
+                        {
+                            XmlNode containerNode = parent[containerName];
+                            if (containerNode == null)
+                            {
+                                containerNode = parent.OwnerDocument.CreateElement(containerName, IS20Namespace);
+                                parent.AppendChild(containerNode);
+                            }
+                            containerNode.AppendChild(thisEntity);
+                        }
+                        else
+                            parent.AppendChild(thisEntity);
                     }
 
                     // A property counts as personal only if no table column has the same output
@@ -430,7 +443,7 @@ namespace ValteMex.InformationService.Serialization
                     // When no element was made for this entity, an existing child of the same name
                     // is reused or an empty one created, so linked entities always have a parent
                     // node.
-                    XmlElement fodder = (XmlElement)parent.SelectSingleNode(entityName);
+                    XmlElement fodder = parent[entityName, IS20Namespace];
                     if (fodder == null)
                     {
                         thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
@@ -521,10 +534,12 @@ namespace ValteMex.InformationService.Serialization
             {
                 if (computedPropRef.Ordinal == -1)
                     continue;
+                if (computedPropRef.SupportsXmlSerializer)
+                    continue;
 
                 var conceptualType = computedPropRef.ConceptualPropertyType;
                 writer.WriteStartElement("property");
-                writer.WriteAttributeString("name", computedPropRef.OutputName);
+                writer.WriteAttributeString("name", XmlConvert.EncodeName(computedPropRef.OutputName));
                 writer.WriteAttributeString("type", conceptualType.ToString());
                 writer.WriteEndElement();
             }
@@ -688,13 +703,16 @@ namespace ValteMex.InformationService.Serialization
 
         /// <summary>
         /// Collects every column with an ordinal from the whole entity tree, sorted by ordinal so
-        /// the index matches the reader's field index; a duplicate ordinal throws.
+        /// the index matches the reader's field index; a duplicate ordinal throws. A plain reader
+        /// has no entity tree: its columns are the first select's, typed by the reader.
         /// </summary>
         private PropertyRef[] GetColumns()
         {
+            if (!(reader is IDetailedQueryResultReader))
+                return query.SelectStatements[0].SelectClause.Columns.Select((c, i) => (PropertyRef)new ComputedPropertyRef(
+                    c.Alias, new ConceptualPropertyType(reader.GetFieldType(i)), i)).ToArray();
+
             Stack<EntityRef> tables = new Stack<EntityRef>();
-            // The cast requires a detailed reader, which the flat path also uses for plain
-            // readers.
             tables.Push(((IDetailedQueryResultReader)reader).GetSchema());
 
             SortedList<int, PropertyRef> columns = new SortedList<int, PropertyRef>();

@@ -151,7 +151,7 @@ namespace ValteMex.Data.SWQL.AST
     /// <summary>An output column computed from an expression (functions, arithmetic, aggregates).</summary>
     public class ComputedPropertyRef : PropertyRef
     {
-        internal ComputedPropertyRef(string outputName, ConceptualPropertyType type, int ordinal)
+        public ComputedPropertyRef(string outputName, ConceptualPropertyType type, int ordinal)
             : base(null, null, -1)
         {
             Alias = OutputName = outputName;
