@@ -131,7 +131,7 @@ namespace ValteMex.InformationService.Core
 					_Message.WriteBody(contents);
 				}
 
-				// strip off the root envelope, body, QueryXmlResponse, and QueryXmlResult elements
+				// strip off the body, QueryXmlResponse, and QueryXmlResult elements (WriteBody writes no envelope)
 				// this will give us access to the content of the "queryResult" element
 				XPathNavigator mainBody = doc.CreateNavigator().SelectSingleNode("/*/*/*/*");
 
