@@ -272,23 +272,8 @@ namespace ValteMex.InformationService.Serialization
                         // produces no element here.
                         if (thisEntity == null)
                         {
-                            thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
+                            thisEntity = AppendEntityElement(containerName, entityName, parent);
                             hashTable.Add(hash, thisEntity);
-
-                            if (containerName.Length > 0)
-                            {
-                                // All entities of one container under the same parent share a
-                                // single container element, created on first use.
-                                XmlNode containerNode = parent[containerName];
-                                if (containerNode == null)
-                                {
-                                    containerNode = parent.OwnerDocument.CreateElement(containerName, IS20Namespace);
-                                    parent.AppendChild(containerNode);
-                                }
-                                containerNode.AppendChild(thisEntity);
-                            }
-                            else
-                                parent.AppendChild(thisEntity);
                         }
 
                         // EncodeName makes output names that are not valid XML names legal as
@@ -332,21 +317,8 @@ namespace ValteMex.InformationService.Serialization
 
                     if (thisEntity == null)
                     {
-                        thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
+                        thisEntity = AppendEntityElement(containerName, entityName, parent);
                         hashTable.Add(hash, thisEntity);
-
-                        if (containerName.Length > 0)
-                        {
-                            XmlNode containerNode = parent[containerName];
-                            if (containerNode == null)
-                            {
-                                containerNode = parent.OwnerDocument.CreateElement(containerName, IS20Namespace);
-                                parent.AppendChild(containerNode);
-                            }
-                            containerNode.AppendChild(thisEntity);
-                        }
-                        else
-                            parent.AppendChild(thisEntity);
                     }
 
                     XmlElement thisProperty = parent.OwnerDocument.CreateElement(XmlConvert.EncodeName(computedPropRef.OutputName), IS20Namespace);
@@ -381,21 +353,8 @@ namespace ValteMex.InformationService.Serialization
 
                     if (thisEntity == null)
                     {
-                        thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
+                        thisEntity = AppendEntityElement(containerName, entityName, parent);
                         hashTable.Add(hash, thisEntity);
-
-                        if (containerName.Length > 0)
-                        {
-                            XmlNode containerNode = parent[containerName];
-                            if (containerNode == null)
-                            {
-                                containerNode = parent.OwnerDocument.CreateElement(containerName, IS20Namespace);
-                                parent.AppendChild(containerNode);
-                            }
-                            containerNode.AppendChild(thisEntity);
-                        }
-                        else
-                            parent.AppendChild(thisEntity);
                     }
 
                     // A property counts as personal only if no table column has the same output
@@ -457,6 +416,29 @@ namespace ValteMex.InformationService.Serialization
 
                 EmitEntityData(linkedEntity.Key, linkedEntity.Value.Entity.Name, linkedEntity.Value, hashTable, thisEntity, hash);
             }
+        }
+
+        /// <summary>
+        /// Creates the entity's element under parent, or under its container element when it has one.
+        /// </summary>
+        private static XmlElement AppendEntityElement(string containerName, string entityName, XmlNode parent)
+        {
+            XmlElement thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
+            if (containerName.Length > 0)
+            {
+                // All entities of one container under the same parent share a
+                // single container element, created on first use.
+                XmlNode containerNode = parent[containerName];
+                if (containerNode == null)
+                {
+                    containerNode = parent.OwnerDocument.CreateElement(containerName, IS20Namespace);
+                    parent.AppendChild(containerNode);
+                }
+                containerNode.AppendChild(thisEntity);
+            }
+            else
+                parent.AppendChild(thisEntity);
+            return thisEntity;
         }
 
         /// <summary>
