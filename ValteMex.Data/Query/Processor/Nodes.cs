@@ -454,18 +454,18 @@ namespace ValteMex.Data.Query.Processor
 
         public override object Eval(object[] row)
         {
-            object[] a = _args.Select(n => n.Eval(row)).ToArray();
-            if (_name == "ISNULL" && a.Length == 2)
-                return Values.IsNull(a[0]) ? a[1] : a[0];
-            if (Type == typeof(object) || a.Length != (Type == typeof(int) ? 2 : 1))
-                throw new EntityQueryException(string.Format("Function {0} with {1} argument(s) is not supported here.", _name, a.Length));
-            if (a.Any(Values.IsNull))
+            object[] arguments = _args.Select(n => n.Eval(row)).ToArray();
+            if (_name == "ISNULL" && arguments.Length == 2)
+                return Values.IsNull(arguments[0]) ? arguments[1] : arguments[0];
+            if (Type == typeof(object) || arguments.Length != (Type == typeof(int) ? 2 : 1))
+                throw new EntityQueryException(string.Format("Function {0} with {1} argument(s) is not supported here.", _name, arguments.Length));
+            if (arguments.Any(Values.IsNull))
                 return DBNull.Value;
             if (_name == "TOSTRING")
-                return Convert.ToString(a[0], CultureInfo.InvariantCulture);
+                return Convert.ToString(arguments[0], CultureInfo.InvariantCulture);
             if (_name == "DATETIME")
-                return a[0] is DateTime ? a[0] : DateTime.Parse(Convert.ToString(a[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-            DateTime x = Convert.ToDateTime(a[0], CultureInfo.InvariantCulture), y = Convert.ToDateTime(a[1], CultureInfo.InvariantCulture);
+                return arguments[0] is DateTime ? arguments[0] : DateTime.Parse(Convert.ToString(arguments[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+            DateTime x = Convert.ToDateTime(arguments[0], CultureInfo.InvariantCulture), y = Convert.ToDateTime(arguments[1], CultureInfo.InvariantCulture);
             // Counts the unit boundaries crossed between the two times, as T-SQL DATEDIFF does.
             switch (_name)
             {
