@@ -38,9 +38,7 @@ namespace ICMPV50Lib
 
             pICP);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint
-
-            )pICP;
+            m_ConnectionPoint = pICP;
 
             m_aEventSinkHelpers = new global::System.Collections.ArrayList
 
