@@ -26,14 +26,14 @@ namespace ValteMex.InformationService.DataProviders
                 // Changing the interval also applies to a countdown that is already running. A
                 // one-shot countdown that has elapsed would start again on a new Interval, so it is
                 // released first by Start then Stop.
-                lock (_interactiveCountdown)
+                lock (_inactivityCountdown)
                 {
-                    if (!_interactiveCountdown.Enabled)
+                    if (!_inactivityCountdown.Enabled)
                     {
-                        _interactiveCountdown.Start();
-                        _interactiveCountdown.Stop();
+                        _inactivityCountdown.Start();
+                        _inactivityCountdown.Stop();
                     }
-                    _interactiveCountdown.Interval = value;
+                    _inactivityCountdown.Interval = value;
                 }
             }
         }
@@ -41,29 +41,29 @@ namespace ValteMex.InformationService.DataProviders
         public event SchemaChange AnyChange;
 
         private double _inactivityMs = 2000;
-        private Timer _interactiveCountdown;
+        private Timer _inactivityCountdown;
 
         public SchemaWatcher()
         {
-            _interactiveCountdown = new Timer(_inactivityMs);
+            _inactivityCountdown = new Timer(_inactivityMs);
             // Fires once per quiet period instead of repeating.
-            _interactiveCountdown.AutoReset = false;
-            _interactiveCountdown.Elapsed += new ElapsedEventHandler(OnInactivity);
+            _inactivityCountdown.AutoReset = false;
+            _inactivityCountdown.Elapsed += new ElapsedEventHandler(OnInactivity);
         }
 
         public SchemaWatcher(double joinEventsByMs)
         {
             _inactivityMs = joinEventsByMs;
-            _interactiveCountdown = new Timer(_inactivityMs);
-            _interactiveCountdown.AutoReset = false;
-            _interactiveCountdown.Elapsed += new ElapsedEventHandler(OnInactivity);
+            _inactivityCountdown = new Timer(_inactivityMs);
+            _inactivityCountdown.AutoReset = false;
+            _inactivityCountdown.Elapsed += new ElapsedEventHandler(OnInactivity);
         }
 
         ~SchemaWatcher()
         {
-            if (_interactiveCountdown != null)
+            if (_inactivityCountdown != null)
             {
-                _interactiveCountdown.Dispose();
+                _inactivityCountdown.Dispose();
             }
         }
 
@@ -199,9 +199,9 @@ namespace ValteMex.InformationService.DataProviders
         {
             // Stopping under the lock keeps a concurrent restart from OnChange from interleaving
             // with it.
-            lock (_interactiveCountdown)
+            lock (_inactivityCountdown)
             {
-                _interactiveCountdown.Stop();
+                _inactivityCountdown.Stop();
             }
             // The handler runs on a timer thread, outside the lock.
             if (AnyChange != null)
@@ -214,19 +214,19 @@ namespace ValteMex.InformationService.DataProviders
         {
             // Stop then Start restarts the full quiet period on every event, so the notice waits
             // until the events stop.
-            lock (_interactiveCountdown)
+            lock (_inactivityCountdown)
             {
-                _interactiveCountdown.Stop();
-                _interactiveCountdown.Start();
+                _inactivityCountdown.Stop();
+                _inactivityCountdown.Start();
             }
         }
 
         private void OnAdd(Object sender, FileSystemEventArgs e)
         {
-            lock (_interactiveCountdown)
+            lock (_inactivityCountdown)
             {
-                _interactiveCountdown.Stop();
-                _interactiveCountdown.Start();
+                _inactivityCountdown.Stop();
+                _inactivityCountdown.Start();
             }
         }
     }
