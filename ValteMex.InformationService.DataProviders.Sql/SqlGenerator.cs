@@ -161,10 +161,10 @@ namespace ValteMex.InformationService.DataProviders
                 select.Top.Accept(this);
             }
 
-            bool first = false;
+            bool afterFirst = false;
             foreach (ColumnExpression column in select.Columns)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(", ");
                 }
@@ -173,7 +173,7 @@ namespace ValteMex.InformationService.DataProviders
                     writer.Write(" ");
                 }
                 column.Accept(this);
-                first = true;
+                afterFirst = true;
             }
         }
 
@@ -292,16 +292,16 @@ namespace ValteMex.InformationService.DataProviders
 
         public override void Visit(ExpressionListExpression expressionList)
         {
-            bool first = false;
+            bool afterFirst = false;
             foreach (SwqlExpression expression in expressionList.Expressions)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(", ");
                 }
 
                 expression.Accept(this);
-                first = true;
+                afterFirst = true;
             }
         }
 
@@ -313,16 +313,16 @@ namespace ValteMex.InformationService.DataProviders
             }
 
             writer.Write("FROM ");
-            bool first = false;
+            bool afterFirst = false;
             foreach (SourceExpression source in from.Sources)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(", ");
                 }
 
                 source.Accept(this);
-                first = true;
+                afterFirst = true;
             }
 
             foreach (JoinClause join in from.Joins)
@@ -345,15 +345,15 @@ namespace ValteMex.InformationService.DataProviders
 
             writer.Write(function.FunctionName);
             writer.Write("(");
-            bool first = false;
+            bool afterFirst = false;
             foreach (SwqlExpression argument in function.Parameters)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(",");
                 }
                 argument.Accept(this);
-                first = true;
+                afterFirst = true;
             }
 
             writer.Write(")");
@@ -367,16 +367,16 @@ namespace ValteMex.InformationService.DataProviders
             }
 
             writer.Write("GROUP BY");
-            bool first = false;
+            bool afterFirst = false;
             foreach (SwqlExpression expression in groupByClause.Expressions)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(",");
                 }
                 writer.Write(" ");
                 expression.Accept(this);
-                first = true;
+                afterFirst = true;
             }
 
             // HavingExpression can actually be undefined, so we try to display the
@@ -415,15 +415,15 @@ namespace ValteMex.InformationService.DataProviders
             }
 
             writer.Write("ORDER BY ");
-            bool first = false;
+            bool afterFirst = false;
             foreach (OrderByColumn expression in orderBy.Columns)
             {
-                if (first)
+                if (afterFirst)
                 {
                     writer.Write(", ");
                 }
                 expression.Accept(this);
-                first = true;
+                afterFirst = true;
             }
         }
 
