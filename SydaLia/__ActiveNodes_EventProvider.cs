@@ -25,7 +25,7 @@ namespace SydaLia
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = (IConnectionPoint)null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the node event interface; it must match the interface the sink
             // helper implements.
             Guid riid = new Guid(new byte[16] { 12, 19, 127, 8, 19, 252, 19, 64, 157, 152, 66, 45, 20, 73, 167, 241 });
@@ -40,7 +40,7 @@ namespace SydaLia
             {
                 // One lock on this instance covers every event, since all of them change the same
                 // list and connection point.
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
@@ -49,20 +49,20 @@ namespace SydaLia
                     int pdwCookie = 0;
                     // Advise runs before the helper is stored, so if it throws, the list is
                     // unchanged and the finally block releases the lock.
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     // Unadvise needs exactly this cookie later, so it is kept with the helper.
                     sinkHelper.m_dwCookie = pdwCookie;
                     sinkHelper.m_InventoryStartedDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // Null before the first add and after the last removal; removing then does
@@ -77,7 +77,7 @@ namespace SydaLia
                     // Finds the first helper whose started delegate equals value. Helpers for the
                     // other four events have this field null and are skipped; a handler never
                     // added is ignored.
-                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate.Equals((object)value)))
+                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -90,13 +90,13 @@ namespace SydaLia
                     // goes; until then the other helpers stay advised.
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -105,28 +105,28 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __ActiveNodes_SinkHelper sinkHelper = new __ActiveNodes_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the canceled delegate is set, so this helper never matches a remove for
                     // another event.
                     sinkHelper.m_InventoryCanceledDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -136,7 +136,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the canceled delegate; a handler added twice needs two removes.
-                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate.Equals((object)value)))
+                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -147,13 +147,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -162,27 +162,27 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __ActiveNodes_SinkHelper sinkHelper = new __ActiveNodes_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the status delegate is set on this helper.
                     sinkHelper.m_InventoryStatusDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -192,7 +192,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the status delegate; helpers for other events are skipped.
-                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStatusDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStatusDelegate.Equals((object)value)))
+                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStatusDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStatusDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -203,13 +203,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -218,27 +218,27 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __ActiveNodes_SinkHelper sinkHelper = new __ActiveNodes_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the failed delegate is set on this helper.
                     sinkHelper.m_InventoryFailedDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -248,7 +248,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the failed delegate; a handler never added is ignored.
-                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryFailedDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryFailedDelegate.Equals((object)value)))
+                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryFailedDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryFailedDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -259,13 +259,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -274,27 +274,27 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __ActiveNodes_SinkHelper sinkHelper = new __ActiveNodes_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the complete delegate is set on this helper.
                     sinkHelper.m_InventoryCompleteDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -304,7 +304,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the complete delegate; the first equal entry is removed.
-                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate.Equals((object)value)))
+                    while (!(((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate != null && ((__ActiveNodes_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -315,13 +315,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -337,8 +337,8 @@ namespace SydaLia
         {
             // Invokes Finalize through reflection, then suppresses finalization so the garbage
             // collector does not call it again.
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((object)this, (object[])null);
-            GC.SuppressFinalize((object)this);
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace SydaLia
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = (IConnectionPoint)null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the outgoing event interface this connection point serves; it has to
             // match the interface the sink helper implements.
             Guid riid = new Guid(new byte[16] { 167, 133, 211, 80, 115, 167, 190, 68, 190, 225, 117, 95, 137, 70, 70, 136 });
@@ -40,7 +40,7 @@ namespace SydaLia
             {
                 // Every add and remove of every event locks this instance, since they all change
                 // the same list and connection point.
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // A null connection point means either nothing has been added yet or the last
@@ -51,21 +51,21 @@ namespace SydaLia
                     int pdwCookie = 0;
                     // Advise runs before the helper joins the list, so if it throws, the list
                     // stays unchanged and the finally block still releases the lock.
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     // The cookie is the only handle Unadvise accepts, so it is stored with the
                     // helper.
                     sinkHelper.m_dwCookie = pdwCookie;
                     sinkHelper.m_InventoryStartedDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // Null before the first add and after the last removal; removing then does
@@ -81,7 +81,7 @@ namespace SydaLia
                     // Finds the first helper whose started delegate equals value. Helpers added
                     // for other events leave this field null and are skipped. A handler added
                     // twice needs two removes, and a handler never added is ignored.
-                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate.Equals((object)value)))
+                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryStartedDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -95,13 +95,13 @@ namespace SydaLia
                     // cleared, so the next add runs Init again.
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -110,28 +110,28 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __InventoryEngine_SinkHelper sinkHelper = new __InventoryEngine_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // This helper carries only the canceled delegate; its other delegate fields
                     // stay null.
                     sinkHelper.m_InventoryCanceledDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -141,7 +141,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Same lookup as for InventoryStarted, matched on the canceled delegate.
-                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate.Equals((object)value)))
+                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCanceledDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -152,13 +152,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -167,27 +167,27 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __InventoryEngine_SinkHelper sinkHelper = new __InventoryEngine_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the complete delegate is set on this helper.
                     sinkHelper.m_InventoryCompleteDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -197,7 +197,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the complete delegate; helpers for other events are skipped.
-                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate.Equals((object)value)))
+                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -208,13 +208,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -223,27 +223,27 @@ namespace SydaLia
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     __InventoryEngine_SinkHelper sinkHelper = new __InventoryEngine_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     // Only the complete-failed delegate is set on this helper.
                     sinkHelper.m_InventoryCompleteFailedDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -253,7 +253,7 @@ namespace SydaLia
                     if (index >= count)
                         return;
                     // Matched on the complete-failed delegate; a handler never added is ignored.
-                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteFailedDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteFailedDelegate.Equals((object)value)))
+                    while (!(((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteFailedDelegate != null && ((__InventoryEngine_SinkHelper)this.m_aEventSinkHelpers[index]).m_InventoryCompleteFailedDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -264,13 +264,13 @@ namespace SydaLia
                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -286,8 +286,8 @@ namespace SydaLia
         {
             // Invokes Finalize through reflection, then suppresses finalization so the garbage
             // collector does not call it again.
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((object)this, (object[])null);
-            GC.SuppressFinalize((object)this);
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace SydaLia
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = (IConnectionPoint)null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the settings event interface; it must match the one the sink helper
             // implements.
             Guid riid = new Guid(new byte[16] { 78, 98, 155, 18, 32, 30, 173, 65, 179, 66, 243, 69, 118, 44, 106, 67 });
@@ -39,7 +39,7 @@ namespace SydaLia
             {
                 // Add and remove both lock this instance because they share the list and the
                 // connection point.
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
@@ -47,19 +47,19 @@ namespace SydaLia
                     __InventorySettings_SinkHelper sinkHelper = new __InventorySettings_SinkHelper();
                     int pdwCookie = 0;
                     // Advise comes before the list insert, so a failure leaves the list untouched.
-                    this.m_ConnectionPoint.Advise((object)sinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
                     sinkHelper.m_dwCookie = pdwCookie;
                     sinkHelper.m_ChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)sinkHelper);
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -70,7 +70,7 @@ namespace SydaLia
                         return;
                     // Matches the first helper whose delegate equals value, so a handler added
                     // twice needs one remove per add.
-                    while (!(((__InventorySettings_SinkHelper)this.m_aEventSinkHelpers[index]).m_ChangedDelegate != null && ((__InventorySettings_SinkHelper)this.m_aEventSinkHelpers[index]).m_ChangedDelegate.Equals((object)value)))
+                    while (!(((__InventorySettings_SinkHelper)this.m_aEventSinkHelpers[index]).m_ChangedDelegate != null && ((__InventorySettings_SinkHelper)this.m_aEventSinkHelpers[index]).m_ChangedDelegate.Equals(value)))
                     {
                         ++index;
                         if (index >= count)
@@ -83,13 +83,13 @@ namespace SydaLia
                     // connection point is then released and both fields are cleared.
                     if (count != 1)
                         return;
-                    Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                    this.m_ConnectionPoint = (IConnectionPoint)null;
-                    this.m_aEventSinkHelpers = (ArrayList)null;
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -101,8 +101,8 @@ namespace SydaLia
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((object)this, (object[])null);
-            GC.SuppressFinalize((object)this);
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace SydaLia
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = (IConnectionPoint)null;
+            IConnectionPoint connectionPoint = null;
             Guid riid = new Guid(new byte[16] { 94, 41, 219, 128, 108, 154, 36, 67, 180, 211, 114, 18, 119, 129, 239, 186 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
             this.m_ConnectionPoint = connectionPoint;
@@ -34,8 +34,8 @@ namespace SydaLia
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((object)this, (object[])null);
-            GC.SuppressFinalize((object)this);
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace SydaLia
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = (IConnectionPoint)null;
+            IConnectionPoint connectionPoint = null;
             Guid riid = new Guid(new byte[16] { 56, 21, 220, 17, 42, 13, 199, 69, 188, 156, 225, 0, 248, 233, 121, 151 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
             this.m_ConnectionPoint = connectionPoint;
@@ -32,8 +32,8 @@ namespace SydaLia
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((object)this, (object[])null);
-            GC.SuppressFinalize((object)this);
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            GC.SuppressFinalize(this);
         }
     }
 }
