@@ -34,11 +34,11 @@ namespace SydaLia
         [DispId(0x60030004)]
         public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), Out, In] ref object Key);
         /// <summary>
-        /// DispId -4 is the standard COM "new enum" slot, and flag 0x40 hides the member from type
+        /// DispId -4 is the standard COM "new enum" slot, and FHidden hides the member from type
         /// browsers. The custom marshaler adapts the returned IEnumVARIANT to IEnumerator so
         /// foreach works over the collection. Removing it would break enumeration.
         /// </summary>
-        [TypeLibFunc(0x40), DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
         public virtual extern IEnumerator GetEnumerator();
     }
 

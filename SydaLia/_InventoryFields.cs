@@ -21,7 +21,7 @@ namespace SydaLia
         [DispId(0x60030004)]
         void Remove([In, Out, MarshalAs(UnmanagedType.Struct)] ref object Key);
         [DispId(-4)]
-        [TypeLibFunc(0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
     }
