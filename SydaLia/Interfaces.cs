@@ -85,22 +85,22 @@ namespace SydaLia
     public interface __ActiveNodes
     {
         [DispId(1)]
-        void InventoryStarted([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode a);
+        void InventoryStarted([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode node);
         [DispId(2)]
-        void InventoryCanceled([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode a);
+        void InventoryCanceled([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode node);
         [DispId(3)]
-        void InventoryStatus([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode a, [In, Out] ref short b);
+        void InventoryStatus([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode node, [In, Out] ref short percent);
         [DispId(4)]
-        void InventoryFailed([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode a, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string b);
+        void InventoryFailed([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode node, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string error);
         [DispId(5)]
-        void InventoryComplete([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode a);
+        void InventoryComplete([In, Out, MarshalAs(UnmanagedType.Interface)] ref InventoryNode node);
     }
 
     [ComImport, Guid("129B624E-1E20-41AD-B342-F345762C6A43"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface __InventorySettings
     {
         [DispId(1)]
-        void Changed([In, Out, MarshalAs(UnmanagedType.BStr)] ref string a, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object b);
+        void Changed([In, Out, MarshalAs(UnmanagedType.BStr)] ref string name, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object value);
     }
 
     [ComImport, Guid("80DB295E-9A6C-4324-B4D3-72127781EFBA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
@@ -122,17 +122,17 @@ namespace SydaLia
     [ComVisible(false)]
     public delegate void __InventoryEngine_InventoryCompleteFailedEventHandler();
     [ComVisible(false)]
-    public delegate void __InventorySettings_ChangedEventHandler(ref string a, ref object b);
+    public delegate void __InventorySettings_ChangedEventHandler(ref string name, ref object value);
     [ComVisible(false)]
-    public delegate void __ActiveNodes_InventoryStartedEventHandler(ref InventoryNode a);
+    public delegate void __ActiveNodes_InventoryStartedEventHandler(ref InventoryNode node);
     [ComVisible(false)]
-    public delegate void __ActiveNodes_InventoryCanceledEventHandler(ref InventoryNode a);
+    public delegate void __ActiveNodes_InventoryCanceledEventHandler(ref InventoryNode node);
     [ComVisible(false)]
-    public delegate void __ActiveNodes_InventoryStatusEventHandler(ref InventoryNode a, ref short b);
+    public delegate void __ActiveNodes_InventoryStatusEventHandler(ref InventoryNode node, ref short percent);
     [ComVisible(false)]
-    public delegate void __ActiveNodes_InventoryFailedEventHandler(ref InventoryNode a, ref string b);
+    public delegate void __ActiveNodes_InventoryFailedEventHandler(ref InventoryNode node, ref string error);
     [ComVisible(false)]
-    public delegate void __ActiveNodes_InventoryCompleteEventHandler(ref InventoryNode a);
+    public delegate void __ActiveNodes_InventoryCompleteEventHandler(ref InventoryNode node);
 
     [ComEventInterface(typeof(__InventoryEngine), typeof(__InventoryEngine_EventProvider)), ComVisible(false)]
     public interface __InventoryEngine_Event

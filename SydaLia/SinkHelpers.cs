@@ -70,12 +70,12 @@ namespace SydaLia {
         }
 
         /// <summary>
-        /// Both arguments are passed by ref, so a handler can replace a or b before control returns
-        /// to the caller.
+        /// Both arguments are passed by ref, so a handler can replace name or value before control
+        /// returns to the caller.
         /// </summary>
-        public void Changed(ref string a, ref object b) {
+        public void Changed(ref string name, ref object value) {
             if (this.m_ChangedDelegate != null) {
-                this.m_ChangedDelegate(ref a, ref b);
+                this.m_ChangedDelegate(ref name, ref value);
             }
         }
 
@@ -114,41 +114,41 @@ namespace SydaLia {
             this.m_InventoryCompleteDelegate = null;
         }
 
-        public void InventoryCanceled(ref InventoryNode a) {
+        public void InventoryCanceled(ref InventoryNode node) {
             if (this.m_InventoryCanceledDelegate != null) {
-                this.m_InventoryCanceledDelegate(ref a);
+                this.m_InventoryCanceledDelegate(ref node);
             }
         }
 
-        public void InventoryComplete(ref InventoryNode a) {
+        public void InventoryComplete(ref InventoryNode node) {
             if (this.m_InventoryCompleteDelegate != null) {
-                this.m_InventoryCompleteDelegate(ref a);
+                this.m_InventoryCompleteDelegate(ref node);
             }
         }
 
         /// <summary>
-        /// The string b comes with the failure. It is passed by ref like the node, so the handler
+        /// The error string comes with the failure. It is passed by ref like the node, so the handler
         /// can overwrite either one.
         /// </summary>
-        public void InventoryFailed(ref InventoryNode a, ref string b) {
+        public void InventoryFailed(ref InventoryNode node, ref string error) {
             if (this.m_InventoryFailedDelegate != null) {
-                this.m_InventoryFailedDelegate(ref a, ref b);
+                this.m_InventoryFailedDelegate(ref node, ref error);
             }
         }
 
-        public void InventoryStarted(ref InventoryNode a) {
+        public void InventoryStarted(ref InventoryNode node) {
             if (this.m_InventoryStartedDelegate != null) {
-                this.m_InventoryStartedDelegate(ref a);
+                this.m_InventoryStartedDelegate(ref node);
             }
         }
 
         /// <summary>
-        /// The short b is passed by ref with the node, so a handler can change the value the caller
+        /// The percent is passed by ref with the node, so a handler can change the value the caller
         /// sees.
         /// </summary>
-        public void InventoryStatus(ref InventoryNode a, ref short b) {
+        public void InventoryStatus(ref InventoryNode node, ref short percent) {
             if (this.m_InventoryStatusDelegate != null) {
-                this.m_InventoryStatusDelegate(ref a, ref b);
+                this.m_InventoryStatusDelegate(ref node, ref percent);
             }
         }
 
