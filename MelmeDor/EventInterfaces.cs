@@ -13,7 +13,7 @@ namespace MelmeDor
     [ComImportAttribute()]
     [GuidAttribute("9B71F782-F9BB-4801-B6BB-A70A2E7838F5")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibTypeAttribute(((short)(4240)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface __MIBBrowser
     {
         
@@ -59,7 +59,7 @@ namespace MelmeDor
     [ComImportAttribute()]
     [GuidAttribute("F0842B16-F9C4-4A24-BDD8-8D447DF6C1BA")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibTypeAttribute(((short)(4240)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface __MIBTable
     {
         
@@ -111,7 +111,7 @@ namespace MelmeDor
     [ComImportAttribute()]
     [GuidAttribute("8ABDFAAF-3500-4484-94D6-0C1DF6C62D7D")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibTypeAttribute(((short)(4240)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface __MIBTree
     {
         
@@ -144,7 +144,7 @@ namespace MelmeDor
     [ComImportAttribute()]
     [GuidAttribute("F5A19BD1-3D7A-4E0D-B914-6772A9BDCB4D")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
-    [TypeLibTypeAttribute(((short)(4304)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComConversionLoss()]
     public interface _SingleMIBTree
     {

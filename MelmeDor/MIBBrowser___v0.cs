@@ -5,9 +5,9 @@ namespace MelmeDor {
     /// <summary>
     /// ComImport interface: the runtime supplies every member from the COM object, so member order,
     /// DispIds and signatures must match the type library exactly; reordering or inserting members
-    /// breaks vtable calls. TypeLibType(16) marks it as a dispatchable interface.
+    /// breaks vtable calls.
     /// </summary>
-    [TypeLibType(16), Guid("10DE47A3-3D50-48A7-82A2-7C85B064441F")]
+    [TypeLibType(TypeLibTypeFlags.FHidden), Guid("10DE47A3-3D50-48A7-82A2-7C85B064441F")]
     [ComImport]
     public interface MIBBrowser___v0 {
         /// <summary>

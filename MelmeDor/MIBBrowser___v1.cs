@@ -8,7 +8,7 @@ namespace MelmeDor
     /// the control object fail at runtime.
     /// </summary>
     [Guid("F61F9739-564A-49A7-94F1-4AB1AA83D49D")]
-    [TypeLibType((short) 0x10)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComImport]
     public interface MIBBrowser___v1
     {

@@ -10,7 +10,7 @@ namespace MelmeDor
     /// interface and its members to the control.
     /// </summary>
     [ComImport]
-    [TypeLibType((short) 0x10)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [Guid("AAAB9C09-BC86-47A0-96C2-974123F9A5D8")]
     public interface MIBBrowser___v2
     {

@@ -6,12 +6,11 @@ namespace MelmeDor
 {
 	/// <summary>
 	/// The COM runtime binds calls to this interface by vtable slot, in the order the members are
-	/// declared here, so members must not be reordered, inserted or removed. TypeLibType(16) is the
-	/// TypeLibTypeFlags value FHidden. ComConversionLoss marks that some type information could not
-	/// be carried into this declaration.
+	/// declared here, so members must not be reordered, inserted or removed. ComConversionLoss
+	/// marks that some type information could not be carried into this declaration.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[Guid("BC498622-2C06-4202-88D7-78DE347903E7")]
 	[ComConversionLoss]
 	public interface MIBTable___v1

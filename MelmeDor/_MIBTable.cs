@@ -7,7 +7,7 @@ namespace MelmeDor {
     /// the slot order of the native interface. Inserting, removing or reordering members shifts
     /// every later slot, and calls then land on the wrong native method.
     /// </summary>
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("019E2460-49C0-40BA-A22F-2188CE80533D")]
     [ComConversionLoss()]
     [ComImport()]

@@ -13,7 +13,7 @@ namespace MelmeDor
 	/// keep the same id and the declared order must match the type library vtable.
 	/// </summary>
 	[Guid("2A712EDC-6634-43BE-BAE7-7C0D21FD0F40")]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface _OID
 	{

@@ -12,7 +12,7 @@ namespace MelmeDor
 	/// library information could not be carried into this managed definition.
 	/// </summary>
 	[Guid("BA858ECE-9880-43BA-9088-3FFBDD54D034")]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComConversionLoss()]
 	[ComImport]
 	public interface _OIDDetails

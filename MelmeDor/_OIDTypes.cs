@@ -12,7 +12,7 @@ namespace MelmeDor
 	/// enumerator.
 	/// </summary>
 	[ComImport]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("08D2CEBC-FB98-4931-95DE-6B5B9690CC8A")]
 	public interface _OIDTypes : IEnumerable
 	{
@@ -39,12 +39,12 @@ namespace MelmeDor
 		
 		/// <summary>
 		/// DispId -4 is the standard COM new-enum id. The custom marshaler wraps the IEnumVARIANT
-		/// as a managed IEnumerator, and TypeLibFunc 0x40 hides the member from type browsers.
+		/// as a managed IEnumerator, and TypeLibFunc FHidden hides the member from type browsers.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		[DispId(-4)]
-		[TypeLibFunc((short)0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		System.Collections.IEnumerator GetEnumerator();
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -11,7 +11,7 @@ namespace MelmeDor
 	/// COM interop view of SNMP and ICMP polling settings plus named saved options.
 	/// </summary>
 	[Guid("F1F9E240-479A-4F41-B192-44A61EBECF84")]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface _Settings
 	{
