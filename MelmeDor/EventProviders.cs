@@ -46,7 +46,7 @@ namespace MelmeDor
 			// An error HRESULT here surfaces as an exception and leaves both fields below
 			// unchanged.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			// A fresh list is created on each Init because the last remove sets the list to null.
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -54,7 +54,7 @@ namespace MelmeDor
 		{
 			// Locking on this keeps two adds from both running Init. It also keeps a remove from
 			// releasing the connection point while an add is advising on it.
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				// The connection point is found lazily on the first add, and again after the last
@@ -80,12 +80,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Changed(__Settings_ChangedEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				// A null list means nothing is attached, or the last remove already released the
@@ -120,7 +120,7 @@ namespace MelmeDor
 								// connection point is released and both fields are nulled, so the
 								// next add runs Init again and looks the connection point up
 								// afresh.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -136,7 +136,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -152,7 +152,7 @@ namespace MelmeDor
 			// Finalize is called now and then suppressed, so the runtime does not run it a
 			// second time at collection.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
@@ -192,12 +192,12 @@ namespace MelmeDor
 			};
 			System.Guid riid = new System.Guid(array);
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_Active(__MIBTable_ActiveEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -217,12 +217,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Active(__MIBTable_ActiveEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -249,7 +249,7 @@ namespace MelmeDor
 								}
 								// Removing the last handler of any event closes the shared
 								// connection point, and the next add of any event re-runs Init.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -265,7 +265,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -273,7 +273,7 @@ namespace MelmeDor
 		/// </summary>
 		public void add_Continue(__MIBTable_ContinueEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -291,12 +291,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Continue(__MIBTable_ContinueEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -316,7 +316,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -332,12 +332,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_SelChange(__MIBTable_SelChangeEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -355,12 +355,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_SelChange(__MIBTable_SelChangeEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -380,7 +380,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -396,12 +396,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_MouseDown(__MIBTable_MouseDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -419,12 +419,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_MouseDown(__MIBTable_MouseDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -444,7 +444,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -460,12 +460,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_KeyPress(__MIBTable_KeyPressEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -483,12 +483,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_KeyPress(__MIBTable_KeyPressEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -508,7 +508,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -524,12 +524,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_KeyDown(__MIBTable_KeyDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -547,12 +547,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_KeyDown(__MIBTable_KeyDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -572,7 +572,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -588,12 +588,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -611,12 +611,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -636,7 +636,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -652,12 +652,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -675,12 +675,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -700,7 +700,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -716,12 +716,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -739,12 +739,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -764,7 +764,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -780,7 +780,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -795,7 +795,7 @@ namespace MelmeDor
 		{
 			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
@@ -834,7 +834,7 @@ namespace MelmeDor
 			};
 			System.Guid riid = new System.Guid(array);
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		/// <summary>
@@ -849,7 +849,7 @@ namespace MelmeDor
 		{
 			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

@@ -84,7 +84,7 @@ namespace MelmeDor {
         [DispId(1610809371), MethodImpl(MethodImplOptions.InternalCall)]
         void PopulateRow([In][Out][MarshalAs(UnmanagedType.BStr)] ref string Value, [In][Out] ref int Row, [In][Out][MarshalAs(UnmanagedType.BStr)] ref string HexValue, [In][Out][Optional][DefaultParameterValue("OK")][MarshalAs(UnmanagedType.BStr)] ref string Error, [In][Out][Optional][DefaultParameterValue((short) -1)] ref short RawType);
         [DispId(1610809375), MethodImpl(MethodImplOptions.InternalCall)]
-        void RefreshRow([In][Out][Optional][DefaultParameterValue((int) -1)] ref int Row);
+        void RefreshRow([In][Out][Optional][DefaultParameterValue(-1)] ref int Row);
         [DispId(1610809376), MethodImpl(MethodImplOptions.InternalCall)]
         void RefreshSelection();
         [DispId(1610809377), MethodImpl(MethodImplOptions.InternalCall)]
@@ -106,7 +106,7 @@ namespace MelmeDor {
         [DispId(1745027079), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         void set_Row([In][Out] ref int p0);
         [DispId(1610809392), MethodImpl(MethodImplOptions.InternalCall)]
-        void EditRow([In][Out][Optional][DefaultParameterValue((int) -1)] ref int Row);
+        void EditRow([In][Out][Optional][DefaultParameterValue(-1)] ref int Row);
         [DispId(1610809394), MethodImpl(MethodImplOptions.InternalCall)]
         void Clear();
         [DispId(1745027078), MethodImpl(MethodImplOptions.InternalCall), SpecialName]

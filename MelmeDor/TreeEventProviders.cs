@@ -28,7 +28,7 @@ namespace MelmeDor
             // pCP is the only source for m_ConnectionPoint. Every add after this uses that
             // connection point.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // The list is created together with the connection point, so a non-null connection
             // point always comes with a list.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -320,7 +320,7 @@ namespace MelmeDor
             // one used by __MIBXTree_EventProvider.
             System.Guid tmp = new System.Guid(0xCBACBE36, 0x5875, 0x42CD, 0x86, 0x7A, 0xCA, 0x9C, 0x0B, 0x8E, 0x31, 0x32);
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
