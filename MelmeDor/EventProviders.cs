@@ -23,7 +23,7 @@ namespace MelmeDor
 			// These 16 bytes are the IID of the event interface looked up below. Guid(byte[])
 			// reads the first three fields little-endian, so the bytes are not in the order of the
 			// GUID's usual text form.
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				228,
 				143,
@@ -41,8 +41,7 @@ namespace MelmeDor
 				240,
 				116,
 				251
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			// An error HRESULT here surfaces as an exception and leaves both fields below
 			// unchanged.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
@@ -67,11 +66,9 @@ namespace MelmeDor
 				// handlers mean two separate advises on the same connection point.
 				__Settings_SinkHelper sinkHelper = new __Settings_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
 				// Advise runs before the helper is stored. If it throws, nothing is added to the
 				// list and no cookie is recorded.
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				// The cookie is kept on the helper because remove must pass exactly this value to
 				// Unadvise.
 				sinkHelper.m_dwCookie = pdwCookie;
@@ -171,7 +168,7 @@ namespace MelmeDor
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				22,
 				43,
@@ -189,8 +186,7 @@ namespace MelmeDor
 				246,
 				193,
 				186
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
 			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
@@ -208,9 +204,7 @@ namespace MelmeDor
 				// events apart.
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_ActiveDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -282,9 +276,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_ContinueDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -346,9 +338,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_SelChangeDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -410,9 +400,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_MouseDownDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -474,9 +462,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_KeyPressDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -538,9 +524,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_KeyDownDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -602,9 +586,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_UnSupportedTableDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -666,9 +648,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_CustomCellFormatingDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -730,9 +710,7 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_CustomHeaderFormatingDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
@@ -813,7 +791,7 @@ namespace MelmeDor
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				77,
 				155,
@@ -831,8 +809,7 @@ namespace MelmeDor
 				39,
 				202,
 				195
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
 			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
