@@ -96,12 +96,12 @@ namespace MelmeDor
 		}
 
 		/// <summary>
-		/// Since proceed is by ref, a handler that changes it returns the new value to the control.
+		/// Since cancel is by ref, a handler that changes it returns the new value to the control.
 		/// </summary>
-		public void Continue (ref bool proceed)
+		public void Continue (ref bool cancel)
 		{
 			if (m_ContinueDelegate != null)
-				m_ContinueDelegate (ref proceed);
+				m_ContinueDelegate (ref cancel);
 		}
 
 		public void SelChange (ref string selection)
@@ -128,10 +128,10 @@ namespace MelmeDor
 				m_KeyDownDelegate (ref keyCode, ref shift);
 		}
 
-		public void MoveColumn (ref string column)
+		public void MoveColumn (ref string columnList)
 		{
 			if (m_MoveColumnDelegate != null)
-				m_MoveColumnDelegate (ref column);
+				m_MoveColumnDelegate (ref columnList);
 		}
 	}
 }

@@ -130,13 +130,13 @@ namespace MelmeDor
 		/// <summary>
 		/// Called by the rcw when this event is fired
 		/// </summary>
-		public void Continue(ref bool proceed)
+		public void Continue(ref bool cancel)
 		{
 			if (m_ContinueDelegate != null)
 			{
-				// Continue hands proceed to the handler by reference, so whatever value the
+				// Continue hands cancel to the handler by reference, so whatever value the
 				// handler leaves in it is what the control receives back when this call returns.
-				m_ContinueDelegate(ref proceed);
+				m_ContinueDelegate(ref cancel);
 			}
 		}
 
@@ -203,27 +203,27 @@ namespace MelmeDor
 		/// <summary>
 		/// Called by the rcw when this event is fired
 		/// </summary>
-		public void CustomCellFormating(int row, int column, ref string text, ref string format)
+		public void CustomCellFormating(int row, int column, ref string value, ref string parsedValue)
 		{
 			if (m_CustomCellFormatingDelegate != null)
 			{
-				// row and column are passed by value, while text and format are passed by
-				// reference, so a handler can replace the cell text and its format but cannot
+				// row and column are passed by value, while value and parsedValue are passed by
+				// reference, so a handler can replace the cell's value and parsed value but cannot
 				// redirect them to another cell.
-				m_CustomCellFormatingDelegate(row, column, ref text, ref format);
+				m_CustomCellFormatingDelegate(row, column, ref value, ref parsedValue);
 			}
 		}
 
 		/// <summary>
 		/// Called by the rcw when this event is fired
 		/// </summary>
-		public void CustomHeaderFormating(int column, ref string text, ref string format)
+		public void CustomHeaderFormating(int column, ref string value, ref string parsedValue)
 		{
 			if (m_CustomHeaderFormatingDelegate != null)
 			{
 				// Only column is passed by value here, because headers are addressed by column
-				// alone; text and format go back to the control.
-				m_CustomHeaderFormatingDelegate(column, ref text, ref format);
+				// alone; value and parsedValue go back to the control.
+				m_CustomHeaderFormatingDelegate(column, ref value, ref parsedValue);
 			}
 		}
 
