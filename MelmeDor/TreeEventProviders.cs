@@ -24,10 +24,10 @@ namespace MelmeDor
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP;
             // This IID selects which of the container's connection points the sinks are advised
             // on. It must stay the same as the one used by the matching remove path.
-            System.Guid tmp = new System.Guid(0x71DDA2DD, 0x12CF, 0x4ABC, 0xB3, 0xF1, 0x6D, 0x3A, 0xF5, 0xFC, 0x6A, 0xD0);
+            System.Guid riid = new System.Guid(0x71DDA2DD, 0x12CF, 0x4ABC, 0xB3, 0xF1, 0x6D, 0x3A, 0xF5, 0xFC, 0x6A, 0xD0);
             // pCP is the only source for m_ConnectionPoint. Every add after this uses that
             // connection point.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
             m_ConnectionPoint = pCP;
             // The list is created together with the connection point, so a non-null connection
             // point always comes with a list.
@@ -318,8 +318,8 @@ namespace MelmeDor
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP;
             // This IID selects the SingleMIBTree control's connection point. It differs from the
             // one used by __MIBXTree_EventProvider.
-            System.Guid tmp = new System.Guid(0xCBACBE36, 0x5875, 0x42CD, 0x86, 0x7A, 0xCA, 0x9C, 0x0B, 0x8E, 0x31, 0x32);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
+            System.Guid riid = new System.Guid(0xCBACBE36, 0x5875, 0x42CD, 0x86, 0x7A, 0xCA, 0x9C, 0x0B, 0x8E, 0x31, 0x32);
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
             m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
