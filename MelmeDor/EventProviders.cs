@@ -6,7 +6,7 @@ using System.Threading;
 namespace MelmeDor
 {
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __Settings_EventProvider : __Settings_Event, IDisposable
+	internal sealed class __Settings_EventProvider : __Settings_Event, IDisposable
 	{
 		/// <summary>
 		/// COM references cannot be serialized, so these fields are excluded.
@@ -153,7 +153,7 @@ namespace MelmeDor
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __MIBTable_EventProvider : __MIBTable_Event, IDisposable
+	internal sealed class __MIBTable_EventProvider : __MIBTable_Event, IDisposable
 	{
 		[NonSerialized]
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -777,7 +777,7 @@ namespace MelmeDor
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __OIDDetails_EventProvider : __OIDDetails_Event, IDisposable
+	internal sealed class __OIDDetails_EventProvider : __OIDDetails_Event, IDisposable
 	{
 		[NonSerialized]
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;

@@ -2,7 +2,7 @@ namespace MelmeDor
 {
     using System.Runtime.InteropServices;
 
-    internal sealed partial class __MIBXTree_EventProvider : __MIBXTree_Event, System.IDisposable
+    internal sealed class __MIBXTree_EventProvider : __MIBXTree_Event, System.IDisposable
     {
         /// <summary>
         /// This provider subscribes handlers to the MIBXTree control's events through its COM
@@ -303,7 +303,7 @@ namespace MelmeDor
     }
 
 
-    internal sealed partial class __SingleMIBTree_EventProvider : __SingleMIBTree_Event, System.IDisposable
+    internal sealed class __SingleMIBTree_EventProvider : __SingleMIBTree_Event, System.IDisposable
     {
         /// <summary>
         /// This provider follows the same pattern for the SingleMIBTree control, using its own
