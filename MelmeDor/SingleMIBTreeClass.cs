@@ -119,7 +119,7 @@ namespace MelmeDor
         extern void _MIBTreeCommon.SelectOID([In, Out, MarshalAs(UnmanagedType.BStr)] ref string OID);
         
         /// <summary>
-        /// Through _MIBTreeCommon the details come back as a string (BSTR). The class method at 49
+        /// Through _MIBTreeCommon the details come back as a string (BSTR). The public GetOIDDetails
         /// returns a VARIANT for the same call, so callers get different types depending on the
         /// reference they use.
         /// </summary>

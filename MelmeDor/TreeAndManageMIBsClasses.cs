@@ -252,7 +252,7 @@ namespace MelmeDor
         public virtual extern void set_Licensed([In, Out] ref bool p0);
         
         /// <summary>
-        /// An Int32 property marshalled both ways. The shown code places no range check on it.
+        /// An Int32 property marshalled both ways. No range check is made on the managed side.
         /// </summary>
         [DispId(1745027077), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_Row();
