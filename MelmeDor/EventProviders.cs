@@ -6,7 +6,7 @@ using System.Threading;
 namespace MelmeDor
 {
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __Settings_EventProvider : __Settings_Event, IDisposable
+	internal sealed class __Settings_EventProvider : __Settings_Event, IDisposable
 	{
 		/// <summary>
 		/// COM references cannot be serialized, so these fields are excluded.
@@ -23,7 +23,7 @@ namespace MelmeDor
 			// These 16 bytes are the IID of the event interface looked up below. Guid(byte[])
 			// reads the first three fields little-endian, so the bytes are not in the order of the
 			// GUID's usual text form.
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				228,
 				143,
@@ -41,12 +41,11 @@ namespace MelmeDor
 				240,
 				116,
 				251
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			// An error HRESULT here surfaces as an exception and leaves both fields below
 			// unchanged.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			// A fresh list is created on each Init because the last remove sets the list to null.
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -54,7 +53,7 @@ namespace MelmeDor
 		{
 			// Locking on this keeps two adds from both running Init. It also keeps a remove from
 			// releasing the connection point while an add is advising on it.
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				// The connection point is found lazily on the first add, and again after the last
@@ -67,11 +66,9 @@ namespace MelmeDor
 				// handlers mean two separate advises on the same connection point.
 				__Settings_SinkHelper sinkHelper = new __Settings_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
 				// Advise runs before the helper is stored. If it throws, nothing is added to the
 				// list and no cookie is recorded.
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				// The cookie is kept on the helper because remove must pass exactly this value to
 				// Unadvise.
 				sinkHelper.m_dwCookie = pdwCookie;
@@ -80,12 +77,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Changed(__Settings_ChangedEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				// A null list means nothing is attached, or the last remove already released the
@@ -120,7 +117,7 @@ namespace MelmeDor
 								// connection point is released and both fields are nulled, so the
 								// next add runs Init again and looks the connection point up
 								// afresh.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -136,7 +133,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -152,11 +149,11 @@ namespace MelmeDor
 			// Finalize is called now and then suppressed, so the runtime does not run it a
 			// second time at collection.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __MIBTable_EventProvider : __MIBTable_Event, IDisposable
+	internal sealed class __MIBTable_EventProvider : __MIBTable_Event, IDisposable
 	{
 		[NonSerialized]
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -171,7 +168,7 @@ namespace MelmeDor
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				22,
 				43,
@@ -189,15 +186,14 @@ namespace MelmeDor
 				246,
 				193,
 				186
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_Active(__MIBTable_ActiveEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -208,21 +204,19 @@ namespace MelmeDor
 				// events apart.
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_ActiveDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Active(__MIBTable_ActiveEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -249,7 +243,7 @@ namespace MelmeDor
 								}
 								// Removing the last handler of any event closes the shared
 								// connection point, and the next add of any event re-runs Init.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -265,7 +259,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -273,7 +267,7 @@ namespace MelmeDor
 		/// </summary>
 		public void add_Continue(__MIBTable_ContinueEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -282,21 +276,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_ContinueDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_Continue(__MIBTable_ContinueEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -316,7 +308,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -332,12 +324,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_SelChange(__MIBTable_SelChangeEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -346,21 +338,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_SelChangeDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_SelChange(__MIBTable_SelChangeEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -380,7 +370,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -396,12 +386,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_MouseDown(__MIBTable_MouseDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -410,21 +400,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_MouseDownDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_MouseDown(__MIBTable_MouseDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -444,7 +432,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -460,12 +448,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_KeyPress(__MIBTable_KeyPressEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -474,21 +462,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_KeyPressDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_KeyPress(__MIBTable_KeyPressEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -508,7 +494,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -524,12 +510,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_KeyDown(__MIBTable_KeyDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -538,21 +524,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_KeyDownDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_KeyDown(__MIBTable_KeyDownEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -572,7 +556,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -588,12 +572,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -602,21 +586,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_UnSupportedTableDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_UnSupportedTable(__MIBTable_UnSupportedTableEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -636,7 +618,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -652,12 +634,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -666,21 +648,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_CustomCellFormatingDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_CustomCellFormating(__MIBTable_CustomCellFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -700,7 +680,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -716,12 +696,12 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void add_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -730,21 +710,19 @@ namespace MelmeDor
 				}
 				__MIBTable_SinkHelper sinkHelper = new __MIBTable_SinkHelper();
 				int pdwCookie = 0;
-				System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = m_ConnectionPoint;
-				object pUnkSink = sinkHelper;
-				connectionPoint.Advise(pUnkSink, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_CustomHeaderFormatingDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		public void remove_CustomHeaderFormating(__MIBTable_CustomHeaderFormatingEventHandler handler)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -764,7 +742,7 @@ namespace MelmeDor
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -780,7 +758,7 @@ namespace MelmeDor
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		/// <summary>
@@ -795,11 +773,11 @@ namespace MelmeDor
 		{
 			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed partial class __OIDDetails_EventProvider : __OIDDetails_Event, IDisposable
+	internal sealed class __OIDDetails_EventProvider : __OIDDetails_Event, IDisposable
 	{
 		[NonSerialized]
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -813,7 +791,7 @@ namespace MelmeDor
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			byte[] array = new byte[16]
+			System.Guid riid = new System.Guid(new byte[16]
 			{
 				77,
 				155,
@@ -831,10 +809,9 @@ namespace MelmeDor
 				39,
 				202,
 				195
-			};
-			System.Guid riid = new System.Guid(array);
+			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		/// <summary>
@@ -849,7 +826,7 @@ namespace MelmeDor
 		{
 			// Suppressed after the call so the finalizer does not run again.
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

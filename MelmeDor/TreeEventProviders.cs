@@ -2,7 +2,7 @@ namespace MelmeDor
 {
     using System.Runtime.InteropServices;
 
-    internal sealed partial class __MIBXTree_EventProvider : __MIBXTree_Event, System.IDisposable
+    internal sealed class __MIBXTree_EventProvider : __MIBXTree_Event, System.IDisposable
     {
         /// <summary>
         /// This provider subscribes handlers to the MIBXTree control's events through its COM
@@ -24,11 +24,11 @@ namespace MelmeDor
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP;
             // This IID selects which of the container's connection points the sinks are advised
             // on. It must stay the same as the one used by the matching remove path.
-            System.Guid tmp = new System.Guid(0x71DDA2DD, 0x12CF, 0x4ABC, 0xB3, 0xF1, 0x6D, 0x3A, 0xF5, 0xFC, 0x6A, 0xD0);
+            System.Guid riid = new System.Guid(0x71DDA2DD, 0x12CF, 0x4ABC, 0xB3, 0xF1, 0x6D, 0x3A, 0xF5, 0xFC, 0x6A, 0xD0);
             // pCP is the only source for m_ConnectionPoint. Every add after this uses that
             // connection point.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
+            m_ConnectionPoint = pCP;
             // The list is created together with the connection point, so a non-null connection
             // point always comes with a list.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -303,7 +303,7 @@ namespace MelmeDor
     }
 
 
-    internal sealed partial class __SingleMIBTree_EventProvider : __SingleMIBTree_Event, System.IDisposable
+    internal sealed class __SingleMIBTree_EventProvider : __SingleMIBTree_Event, System.IDisposable
     {
         /// <summary>
         /// This provider follows the same pattern for the SingleMIBTree control, using its own
@@ -318,9 +318,9 @@ namespace MelmeDor
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP;
             // This IID selects the SingleMIBTree control's connection point. It differs from the
             // one used by __MIBXTree_EventProvider.
-            System.Guid tmp = new System.Guid(0xCBACBE36, 0x5875, 0x42CD, 0x86, 0x7A, 0xCA, 0x9C, 0x0B, 0x8E, 0x31, 0x32);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            System.Guid riid = new System.Guid(0xCBACBE36, 0x5875, 0x42CD, 0x86, 0x7A, 0xCA, 0x9C, 0x0B, 0x8E, 0x31, 0x32);
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
