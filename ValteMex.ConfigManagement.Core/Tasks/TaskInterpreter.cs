@@ -197,18 +197,18 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             return 0;
         }
 
-        public override int Visit(DeclareAssignment argumentStatement)
+        public override int Visit(DeclareAssignment declareAssignment)
         {
             foreach (ArgumentSpec arg in Task.ArgumentSpecs)
             {
-                if (arg.ArgumentName.ToString() == argumentStatement.ArgumentStatement.ArgSpec.ArgumentName)
+                if (arg.ArgumentName.ToString() == declareAssignment.ArgumentStatement.ArgSpec.ArgumentName)
                 {
-                    if (arg == argumentStatement.ArgumentStatement.ArgSpec)
+                    if (arg == declareAssignment.ArgumentStatement.ArgSpec)
                         return 0;
-                    throw new Exception(String.Format("Cannot initialize {0} as it has already been declared.", argumentStatement.ArgumentStatement.ArgSpec.ArgumentName));
+                    throw new Exception(String.Format("Cannot initialize {0} as it has already been declared.", declareAssignment.ArgumentStatement.ArgSpec.ArgumentName));
                 }
             }
-            Task.ArgumentSpecs.Add(argumentStatement.ArgumentStatement.ArgSpec);
+            Task.ArgumentSpecs.Add(declareAssignment.ArgumentStatement.ArgSpec);
             return 0;
         }
 

@@ -22,7 +22,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks.AST
         public abstract T Visit(MathExpression mathExpression);
         public abstract T Visit(MultExpression multExpression);
         public abstract T Visit(PlusPlusExpression plusPlusExpression);
-        public abstract T Visit(DeclareAssignment DeclareAssignment);
+        public abstract T Visit(DeclareAssignment declareAssignment);
         public abstract T Visit(FunctionCallExpression functionCallExpression);
     }
 
