@@ -402,9 +402,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         {
             // A scratch Task is used only as a container for the specs to remove; removal happens
             // in a second pass so the list is not changed while it is enumerated.
-            var statementsToRemove = new Task();
+            var specsToRemove = new Task();
 
-            #region We need to figure out which statements we can remove
+            #region We need to figure out which argument specs we can remove
             foreach (ArgumentSpec aSpec in interpreter.Task.ArgumentSpecs)
             {
                 bool found = false;
@@ -418,13 +418,13 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                 }
                 if (!found)
                 {
-                    statementsToRemove.ArgumentSpecs.Add(aSpec);
+                    specsToRemove.ArgumentSpecs.Add(aSpec);
                 }
             }
             #endregion
 
-            #region Then remove the statements
-            foreach(ArgumentSpec arg in statementsToRemove.ArgumentSpecs)
+            #region Then remove the argument specs
+            foreach(ArgumentSpec arg in specsToRemove.ArgumentSpecs)
             {
                 interpreter.Task.ArgumentSpecs.Remove(arg);
             }
@@ -439,11 +439,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 		/// </summary>
 		public string rePhraseAntlrError(string errorMessage)
 		{
-            string match1 = @"^line \d+:\d+:";
+            string positionPattern = @"^line \d+:\d+:";
 
-		     MatchCollection mc1 = Regex.Matches(errorMessage, match1);
+		     MatchCollection positionMatches = Regex.Matches(errorMessage, positionPattern);
 
-		     if (mc1.Count > 0)
+		     if (positionMatches.Count > 0)
              {
                  int intSeperatorPos = 0;
 
