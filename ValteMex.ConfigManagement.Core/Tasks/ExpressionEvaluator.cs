@@ -113,11 +113,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 		// Evaluates property expressions, similar to object.property
 		public override Object Visit(PropertyExpression propertyExpression)
 		{
-			object mo1 = new object();
+			object variableValue = new object();
 
 			try
 			{
-				mo1 = context[propertyExpression.VariableName];
+				variableValue = context[propertyExpression.VariableName];
 			}
 			catch (Exception ex)
 			{
@@ -131,11 +131,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
 			if (mo == null)
 			{
-                if (mo1 is List<ManagementObject>)
+                if (variableValue is List<ManagementObject>)
                 {
                     // A list is read through its first element. An empty list throws
                     // ArgumentOutOfRangeException here.
-                    mo = ((List<ManagementObject>)mo1)[0];
+                    mo = ((List<ManagementObject>)variableValue)[0];
                 }
                 else
                 {
@@ -175,7 +175,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 			Object o1 = binaryExpression.Operand1.Accept(this);
 			Object o2 = binaryExpression.Operand2.Accept(this);
 
-			string lower1, lower2;
+			string text1, text2;
 
 			switch (binaryExpression.Operation)
 			{
@@ -224,8 +224,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    // instead of an error.
 	                    try
 	                    {
-	                        lower1 = o1.ToString().ToLower();
-	                        lower2 = o2.ToString().ToLower();
+	                        text1 = o1.ToString().ToLower();
+	                        text2 = o2.ToString().ToLower();
 	                    }
 	                    catch
 	                    {
@@ -233,7 +233,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    }
                         // An empty second operand always matches, because every string contains,
                         // starts with and ends with the empty string.
-                        if (lower1.Contains(lower2))
+                        if (text1.Contains(text2))
                             return true;
 						
 	                    else
@@ -242,28 +242,28 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 				case BinaryOperation.StartsWith:
 	                    try
 	                    {
-	                        lower1 = o1.ToString().ToLower();
-	                        lower2 = o2.ToString().ToLower();
+	                        text1 = o1.ToString().ToLower();
+	                        text2 = o2.ToString().ToLower();
 	                    }
 	                    catch
 	                    {
 	                        return false;
 	                    }
-	                    if (lower1.StartsWith(lower2))
+	                    if (text1.StartsWith(text2))
 	                        return true;
 	                    else
 	                        return false;
 				case BinaryOperation.EndsWith:
 					try
 	                    {
-	                        lower1 = o1.ToString().ToLower();
-	                        lower2 = o2.ToString().ToLower();
+	                        text1 = o1.ToString().ToLower();
+	                        text2 = o2.ToString().ToLower();
 	                    }
 	                    catch
 	                    {
 	                        return false;
 	                    }
-	                    if (lower1.EndsWith(lower2))
+	                    if (text1.EndsWith(text2))
 	                        return true;
 	                    else
 	                        return false;
@@ -275,8 +275,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 				    // convert to string
 	                    try
 	                    {
-	                        lower1 = o1.ToString();
-	                        lower2 = o2.ToString();
+	                        text1 = o1.ToString();
+	                        text2 = o2.ToString();
 	                    }
 	                    catch
 	                    {
@@ -284,7 +284,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    }
 	
 	                    // see if they compare
-	                    if (lower1.Contains(lower2))
+	                    if (text1.Contains(text2))
 	                        return true;
 	                    else
 	                        return false;
@@ -293,8 +293,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    // convert to string
 	                    try
 	                    {
-	                        lower1 = o1.ToString();
-	                        lower2 = o2.ToString();
+	                        text1 = o1.ToString();
+	                        text2 = o2.ToString();
 	                    }
 	                    catch
 	                    {
@@ -302,7 +302,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    }
 	
 	                    // see if they compare
-	                    if (lower1.StartsWith(lower2))
+	                    if (text1.StartsWith(text2))
 	                        return true;
 	                    else
 	                        return false;
@@ -310,8 +310,8 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 						// convert to string
 	                    try
 	                    {
-	                        lower1 = o1.ToString();
-	                        lower2 = o2.ToString();
+	                        text1 = o1.ToString();
+	                        text2 = o2.ToString();
 	                    }
 	                    catch
 	                    {
@@ -319,7 +319,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 	                    }
 	
 	                    // see if they compare
-	                    if (lower1.EndsWith(lower2))
+	                    if (text1.EndsWith(text2))
 	                        return true;
 	                    else
 	                        return false;
