@@ -35,34 +35,34 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             SelectedEntity = null;
 
             string query;
-            bool predictorXFound = false;
+            bool conditionAdded = false;
             EntityID = EntityID.Replace("{", "{{");
             EntityID = EntityID.Replace("}", "}}");
 
             string keysPattern = "\\[[^\\]]+\\]";
 
-            MatchCollection mc = Regex.Matches(EntityID, keysPattern);
+            MatchCollection keyMatches = Regex.Matches(EntityID, keysPattern);
 
             query = "SELECT {0} FROM {1} WHERE ";
 
 
 
 
-            foreach (Match key in mc)
+            foreach (Match key in keyMatches)
             {
                 // '[memberId=1111396]' -> member id = 1111396
                 string match = key.Value.Replace("[", "");
                 match = match.Replace("]", "");
                 string[] values = match.Split('=');
 
-                if (predictorXFound)
+                if (conditionAdded)
                 {
                     query += " AND ";
                 }
 
                 query = query + values[0] + " = " + values[1];
 
-                predictorXFound = true;
+                conditionAdded = true;
             }
 
             string sqlQuery = string.Format(query,
