@@ -30,8 +30,6 @@ namespace ValteMex.ConfigManagement.Core
 		{
 			try
 			{
-				MethodBase CL = MethodBase.GetCurrentMethod() ;
-
 				//build up the initial part of the message.
 				string msg = "\t" + FromMethod.ReflectedType.Name.ToString() + "\t" + FromMethod.Name.ToString() + "\t" + LogMessageText ;
 

@@ -177,9 +177,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         /// </summary>
         private static string Right(string param, int length)
 		{
-			string result = param.Length < length ? param : param.Substring(param.Length - length, length);
-
-			return result;
+			return param.Length < length ? param : param.Substring(param.Length - length, length);
 		}
         #endregion
 
@@ -379,9 +377,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
             try
 			{
-				string output = interpreter.CreateTaskConfiguration();
-
-                return output;
+				return interpreter.CreateTaskConfiguration();
 			}
 			catch (Exception ex)
 			{

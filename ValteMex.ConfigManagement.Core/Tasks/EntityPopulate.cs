@@ -95,8 +95,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                   string.Join(", ", entityProperties.Values.Where(prop => !prop.IsNavigable).Select(prop => prop.Name).ToArray()),
                   EntityName);
 
-            DataTable entityData = Query(sqlQuery);
-            return entityData;
+            return Query(sqlQuery);
         }
 
         public Dictionary<string, Property> GetKeysForEntity(string entity)

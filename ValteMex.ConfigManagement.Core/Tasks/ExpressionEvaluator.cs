@@ -77,8 +77,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 			for (int i = 0; i < args.Length; i++)
 			{
 				Object argument = functionCallExpression.Arguments[i].Accept(this);
-				Object param = Convert.ChangeType(argument, parameters[i].ParameterType);
-				args[i] = param;
+				args[i] = Convert.ChangeType(argument, parameters[i].ParameterType);
 			}
 
 			// The target is null, so only static methods can serve as function implementations.
@@ -113,7 +112,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 		// Evaluates property expressions, similar to object.property
 		public override Object Visit(PropertyExpression propertyExpression)
 		{
-			object variableValue = new object();
+			object variableValue;
 
 			try
 			{

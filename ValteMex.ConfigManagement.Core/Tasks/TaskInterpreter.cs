@@ -48,7 +48,6 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             {
                 if (isList)
                 {
-                    o = new object();
                     parameters.TryGetValue(name, out o);
                     // The stored value must already be a List<ManagementObject>; a string list
                     // under the same name makes this cast throw.
@@ -85,7 +84,6 @@ namespace ValteMex.ConfigManagement.Core.Tasks
             {
                 if (isList)
                 {
-                    o = new object();
                     parameters.TryGetValue(name, out o);
                     // The stored value must already be a List<T>; mixing with the
                     // ManagementObject overload for one name makes this cast throw.
@@ -233,13 +231,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                     type_in_task = "Entity";
             }
 
-            object temp;
             if (assignmentStatement.LValue is VariableExpression)
             {
                 foreach (ArgumentSpec arg in Task.ArgumentSpecs)
                 {
-                    temp = ((VariableExpression) assignmentStatement.LValue).VariableName;
-                    if (arg.ArgumentName.ToString() == temp.ToString())
+                    if (arg.ArgumentName.ToString() == ((VariableExpression) assignmentStatement.LValue).VariableName)
                     {
                         type_in_db = arg.TypeName;
                         varname = ((VariableExpression)assignmentStatement.LValue).VariableName;
@@ -253,15 +249,13 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                 }
             }
 
-            object tempVarA;
             // When copying one variable into another, the source's declared type replaces the
             // runtime type for the check.
             if (assignmentStatement.RValue is VariableExpression && type_in_task != "Entity")
             {
                 foreach (ArgumentSpec arg in Task.ArgumentSpecs)
                 {
-                    tempVarA = ((VariableExpression) assignmentStatement.RValue).VariableName;
-                    if (arg.ArgumentName.ToString() == tempVarA.ToString())
+                    if (arg.ArgumentName.ToString() == ((VariableExpression) assignmentStatement.RValue).VariableName)
                     {
                         type_in_task = arg.TypeName;
                     }
@@ -464,8 +458,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                         exprText = m.Groups[0].Value;
                         Expression expr = TaskLoader.ParseExpression(exprText);
                         object val = EvaluateExpression(expr);
-                        string s = Convert.ToString(val);
-                        return s;
+                        return Convert.ToString(val);
                     }
                 );
             }
