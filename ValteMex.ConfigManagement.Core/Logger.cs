@@ -24,18 +24,18 @@ namespace ValteMex.ConfigManagement.Core
 		/// collect info about application flow.
 		/// </remarks>
 		/// <param name="LogMessageText">Message text</param>
-		/// <param name="T">Log Type</param>
+		/// <param name="logType">Log Type</param>
 		/// <param name="FromMethod">Method the message comes from</param>
-		public static void LogMessage(string LogMessageText, Type T, MethodBase FromMethod)
+		public static void LogMessage(string LogMessageText, Type logType, MethodBase FromMethod)
 		{
 			try
 			{
 				//build up the initial part of the message.
-				string msg = "\t" + FromMethod.ReflectedType.Name.ToString() + "\t" + FromMethod.Name.ToString() + "\t" + LogMessageText ;
+				string msg = "\t" + FromMethod.ReflectedType.Name + "\t" + FromMethod.Name + "\t" + LogMessageText ;
 
 				// Switches on the enum name, so renaming a member silently stops that level from
 				// logging.
-				switch (T.ToString())
+				switch (logType.ToString())
 				{
 					case "LogFatal":
 						log.Fatal(msg);
