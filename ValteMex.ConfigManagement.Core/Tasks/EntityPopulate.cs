@@ -15,7 +15,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
         public ManagementObject SelectedEntity { get; set; }
 
-        #region ${p_DataFetch}
+        #region Data fetch
 
         private InformationServiceConnection _connection;
         private Dictionary<string, Property> entityProperties;
