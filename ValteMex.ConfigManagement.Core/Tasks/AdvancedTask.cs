@@ -177,9 +177,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         /// </summary>
         private static string Right(string param, int length)
 		{
-			string result = param.Length < length ? param : param.Substring(param.Length - length, length);
-
-			return result;
+			return param.Length < length ? param : param.Substring(param.Length - length, length);
 		}
         #endregion
 
@@ -379,9 +377,7 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 
             try
 			{
-				string output = interpreter.CreateTaskConfiguration();
-
-                return output;
+				return interpreter.CreateTaskConfiguration();
 			}
 			catch (Exception ex)
 			{
@@ -402,9 +398,9 @@ namespace ValteMex.ConfigManagement.Core.Tasks
         {
             // A scratch Task is used only as a container for the specs to remove; removal happens
             // in a second pass so the list is not changed while it is enumerated.
-            var statementsToRemove = new Task();
+            var specsToRemove = new Task();
 
-            #region We need to figure out which statements we can remove
+            #region We need to figure out which argument specs we can remove
             foreach (ArgumentSpec aSpec in interpreter.Task.ArgumentSpecs)
             {
                 bool found = false;
@@ -418,13 +414,13 @@ namespace ValteMex.ConfigManagement.Core.Tasks
                 }
                 if (!found)
                 {
-                    statementsToRemove.ArgumentSpecs.Add(aSpec);
+                    specsToRemove.ArgumentSpecs.Add(aSpec);
                 }
             }
             #endregion
 
-            #region Then remove the statements
-            foreach(ArgumentSpec arg in statementsToRemove.ArgumentSpecs)
+            #region Then remove the argument specs
+            foreach(ArgumentSpec arg in specsToRemove.ArgumentSpecs)
             {
                 interpreter.Task.ArgumentSpecs.Remove(arg);
             }
@@ -439,11 +435,11 @@ namespace ValteMex.ConfigManagement.Core.Tasks
 		/// </summary>
 		public string rePhraseAntlrError(string errorMessage)
 		{
-            string match1 = @"^line \d+:\d+:";
+            string positionPattern = @"^line \d+:\d+:";
 
-		     MatchCollection mc1 = Regex.Matches(errorMessage, match1);
+		     MatchCollection positionMatches = Regex.Matches(errorMessage, positionPattern);
 
-		     if (mc1.Count > 0)
+		     if (positionMatches.Count > 0)
              {
                  int intSeperatorPos = 0;
 
