@@ -12,8 +12,8 @@ using Xunit;
 namespace OleDbProvider.Tests
 {
     /// <summary>
-    /// S7: the OleDb provider (with the OLE DB stand-in) in process, reached through AppConfigConnectionStringProvider
-    /// with DatabaseClass.DatabasePath pointing at a database made from the SQL stand-in's netdb.sql (G7).
+    /// The OleDb provider (with the OLE DB stand-in) in process, reached through AppConfigConnectionStringProvider
+    /// with DatabaseClass.DatabasePath pointing at a database made from the SQL stand-in's netdb.sql.
     /// </summary>
     public class OleDbProviderTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SqlProvider.Tests
 {
-    /// <summary>T4 and T7: 007's entity path in process on the SQL provider.</summary>
+    /// <summary>The task language's entity arguments, rows and keys in process on the SQL provider.</summary>
     public class EntityTaskTests
     {
         public EntityTaskTests()

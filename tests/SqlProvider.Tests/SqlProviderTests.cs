@@ -36,7 +36,7 @@ namespace SqlProvider.Tests
         }
     }
 
-    /// <summary>S6: SWQL compiled to T-SQL by SqlDataProvider and run on the stand-in, through the in-process service.</summary>
+    /// <summary>SWQL compiled to T-SQL by SqlDataProvider and run on the stand-in, through the in-process service.</summary>
     public class SqlProviderTests
     {
         internal static readonly InProcessInformationService Service = new InProcessInformationService();
