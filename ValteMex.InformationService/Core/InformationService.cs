@@ -85,7 +85,7 @@ namespace ValteMex.InformationService.Core
             try
             {
                 EndpointInfo ep = GetEndpointInfo();
-                VerbExector executor;
+                VerbExecutor executor;
                 VerbExecutorContext context;
                 ep.Verbs.GetVerbContext(entity, verb, out executor, out context);
                 context.UnpackageParameters(parameters);

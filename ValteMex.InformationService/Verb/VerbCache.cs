@@ -8,7 +8,7 @@ namespace ValteMex.InformationService.Verb
     /// </summary>
     public class VerbCache
     {
-        private readonly Dictionary<Tuple<string, string>, VerbExector> _verbs = new Dictionary<Tuple<string, string>, VerbExector>();
+        private readonly Dictionary<Tuple<string, string>, VerbExecutor> _verbs = new Dictionary<Tuple<string, string>, VerbExecutor>();
 
         private static Tuple<string, string> Key(string entity, string verb)
         {
@@ -22,15 +22,15 @@ namespace ValteMex.InformationService.Verb
         {
             lock (_verbs)
             {
-                VerbExector existing;
+                VerbExecutor existing;
                 var key = Key(entityFullName, verb);
-                if (_verbs.TryGetValue(key, out existing) && existing.IsEquivelent(methodName, codeBehind, preserveRefs))
+                if (_verbs.TryGetValue(key, out existing) && existing.IsEquivalent(methodName, codeBehind, preserveRefs))
                     return;
-                _verbs[key] = new VerbExector(methodName, codeBehind, preserveRefs);
+                _verbs[key] = new VerbExecutor(methodName, codeBehind, preserveRefs);
             }
         }
 
-        public void GetVerbContext(string entity, string verb, out VerbExector executor, out VerbExecutorContext context)
+        public void GetVerbContext(string entity, string verb, out VerbExecutor executor, out VerbExecutorContext context)
         {
             if (entity == null)
                 throw new ArgumentNullException("entity");
@@ -39,7 +39,7 @@ namespace ValteMex.InformationService.Verb
             lock (_verbs)
             {
                 if (!_verbs.TryGetValue(Key(entity, verb), out executor))
-                    throw new VerbExectorException(string.Format("Verb {0}.{1} is not defined", entity, verb));
+                    throw new VerbExecutorException(string.Format("Verb {0}.{1} is not defined", entity, verb));
             }
             context = new VerbExecutorContext(executor, entity, verb);
             executor.EnsureCached(context);

@@ -16,7 +16,7 @@ namespace ValteMex.InformationService.Verb
     {
         object[]            _unpackagedParameters;
         object              _returnValue;
-        VerbExector         _executor;
+        VerbExecutor        _executor;
         bool                _invoked;
         object              _instance;
         string              _name;
@@ -49,9 +49,9 @@ namespace ValteMex.InformationService.Verb
                 _instance = value;
             }
         }
-        public VerbExecutorContext(VerbExector executor, string entityName, string verbName) : this(executor, entityName, verbName, null) {}
+        public VerbExecutorContext(VerbExecutor executor, string entityName, string verbName) : this(executor, entityName, verbName, null) {}
 
-        public VerbExecutorContext(VerbExector executor, string entityName, string verbName, object instance) 
+        public VerbExecutorContext(VerbExecutor executor, string entityName, string verbName, object instance) 
         {
             if (verbName == null)
             {
@@ -93,7 +93,7 @@ namespace ValteMex.InformationService.Verb
             int nParams = _executor.Arguments;
             if (parameters.Length < nParams)
             {
-                throw new VerbExectorException(string.Format("Verb {0}.{1} requires {2} parameters not {3}", _entityName, _name, _executor.Arguments, parameters.Length));
+                throw new VerbExecutorException(string.Format("Verb {0}.{1} requires {2} parameters not {3}", _entityName, _name, _executor.Arguments, parameters.Length));
             }
             List<object> unpackagedParameters = new List<object>();
             for (int i = 0; i < nParams; ++i)
@@ -113,7 +113,7 @@ namespace ValteMex.InformationService.Verb
                 catch (Exception e)
                 {
                     // The index in the message is zero-based.
-                    throw new VerbExectorException(string.Format("Verb {0}.{1} cannot unpackage parameter {2}", _entityName, _name, i), e);
+                    throw new VerbExecutorException(string.Format("Verb {0}.{1} cannot unpackage parameter {2}", _entityName, _name, i), e);
                 }
             }
             _unpackagedParameters = unpackagedParameters.ToArray();

@@ -11,7 +11,7 @@ namespace ValteMex.InformationService.Verb
     /// Resolves a verb's code-behind type and method by name once, then invokes it by reflection
     /// with parameters that were already deserialized.
     /// </summary>
-    public class VerbExector
+    public class VerbExecutor
     {
         string _codebehind;
         string _methodname;
@@ -43,7 +43,7 @@ namespace ValteMex.InformationService.Verb
             _methodHost = TranslateToType(_codebehind);
             if (_methodHost == null)
             {
-                throw new VerbExectorException(string.Format("Verb {0}.{1}: Cannot find assembly", verbExecContext.EntityName, verbExecContext.Name));
+                throw new VerbExecutorException(string.Format("Verb {0}.{1}: Cannot find assembly", verbExecContext.EntityName, verbExecContext.Name));
             }
 
             // GetMethod by name alone throws AmbiguousMatchException if the host type has
@@ -51,7 +51,7 @@ namespace ValteMex.InformationService.Verb
             _methodinfo = _methodHost.GetMethod(_methodname);
             if (_methodinfo == null)
             {
-                throw new VerbExectorException(string.Format("Verb {0}.{1}: Cannot find method '{2}", verbExecContext.EntityName, verbExecContext.Name, _methodname));
+                throw new VerbExecutorException(string.Format("Verb {0}.{1}: Cannot find method '{2}", verbExecContext.EntityName, verbExecContext.Name, _methodname));
             }
             _returnValue = _methodinfo.ReturnType;
             List<Type> parameters = new List<Type>();
@@ -62,7 +62,7 @@ namespace ValteMex.InformationService.Verb
                 // parameter's zero-based position.
                 if (paraminfo.IsOut)
                 {
-                    throw new VerbExectorException(string.Format("Verb {0}.{1}: Parameter {2} cannot be an out parameter",
+                    throw new VerbExecutorException(string.Format("Verb {0}.{1}: Parameter {2} cannot be an out parameter",
                         verbExecContext.EntityName, verbExecContext.Name,parameters.Count));
                 }
                 parameters.Add(paraminfo.ParameterType);
@@ -165,7 +165,7 @@ namespace ValteMex.InformationService.Verb
             }
         }
 
-        public VerbExector(string methodName, string codeBehind, bool preserveReferences) 
+        public VerbExecutor(string methodName, string codeBehind, bool preserveReferences) 
         {
             if (methodName == null)
             {
@@ -184,7 +184,7 @@ namespace ValteMex.InformationService.Verb
         /// <summary>
         /// Compared ordinally, so names that differ only in case count as different verbs.
         /// </summary>
-        public bool IsEquivelent(string methodName, string codeBehind, bool preserveReferences) 
+        public bool IsEquivalent(string methodName, string codeBehind, bool preserveReferences) 
         {
             if (methodName == null)
             {
