@@ -89,10 +89,9 @@ namespace ValteMex.InformationService.Core
 
             public void WriteXml(XmlWriter writer)
             {
-                string processedInnerWrapperNamespace = WrapperElementNamespace;
                 // A null namespace writes the element without one, which the inner QueryXmlResult
                 // element relies on.
-                writer.WriteStartElement(WrapperElementName, processedInnerWrapperNamespace);
+                writer.WriteStartElement(WrapperElementName, WrapperElementNamespace);
                 InnerXmlSerializable.WriteXml(writer);
                 writer.WriteEndElement();
             }

@@ -54,8 +54,7 @@ namespace ValteMex.InformationService.Core
 					throw new Exception("Forwarding provider was unable to provide a proxyContext.");
 				}
 
-				byte[] data = proxyContext.Proxy.Query(query, ConvertOptions(options));
-				return data;
+				return proxyContext.Proxy.Query(query, ConvertOptions(options));
 			}
 		}
 

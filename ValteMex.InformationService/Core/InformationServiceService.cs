@@ -61,8 +61,8 @@ namespace ValteMex.InformationService.Core
 
             if (resolvedAssembly == null)
             {
-                string webServiceHost = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                resolvedAssembly = LoadAssembly(args, webServiceHost);
+                string assemblyDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                resolvedAssembly = LoadAssembly(args, assemblyDirectory);
             }
 
             return resolvedAssembly;
@@ -72,10 +72,10 @@ namespace ValteMex.InformationService.Core
         {
             Assembly resolvedAssembly = null;
             string[] assemblyName = args.Name.Split(',');
-            string itemToHave = Path.Combine(searchLocation, assemblyName[0].Trim() + ".dll");
-            if (File.Exists(itemToHave))
+            string assemblyPath = Path.Combine(searchLocation, assemblyName[0].Trim() + ".dll");
+            if (File.Exists(assemblyPath))
             {
-                resolvedAssembly = Assembly.LoadFrom(itemToHave);
+                resolvedAssembly = Assembly.LoadFrom(assemblyPath);
             }
             return resolvedAssembly;
         }
@@ -158,12 +158,12 @@ namespace ValteMex.InformationService.Core
                 }
             }
 
-            IntPtr ptr;
+            IntPtr certContext;
             // The certificate is only set when creation succeeds; otherwise the host keeps
             // whatever certificate configuration provides.
-            if (serviceElement.Certificate == ServiceCertificateType.Temporary && UnsafeNativeMethods.CreateSelfSignedCertificate(dnsHostName, out ptr))
+            if (serviceElement.Certificate == ServiceCertificateType.Temporary && UnsafeNativeMethods.CreateSelfSignedCertificate(dnsHostName, out certContext))
             {
-                serviceHost.Credentials.ServiceCertificate.Certificate = new X509Certificate2(ptr);
+                serviceHost.Credentials.ServiceCertificate.Certificate = new X509Certificate2(certContext);
             }
 
             // hook up service logging events

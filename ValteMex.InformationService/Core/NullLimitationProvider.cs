@@ -26,7 +26,7 @@ namespace ValteMex.InformationService.Core
 		/// Callers must check SupportEntityLimitation and SupportStorageLimitation first, because
 		/// this provider never applies limitations and always throws here.
 		/// </summary>
-		public Query.QueryExpr ApplyLimitations(Schema.ISchema schema, Query.QueryExpr query, IIdentity identify)
+		public Query.QueryExpr ApplyLimitations(Schema.ISchema schema, Query.QueryExpr query, IIdentity identity)
 		{
 			throw new System.NotSupportedException();
 		}

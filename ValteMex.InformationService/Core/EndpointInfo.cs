@@ -115,13 +115,13 @@ namespace ValteMex.InformationService.Core
         {
             var watchForSchemaChanges = new RefreshSchemaDelegate(OnRepositoryChanged);
 
-            _schema = LoadSchemas(RetrieveSchemeFiles(_allDirectories));
+            _schema = LoadSchemas(RetrieveSchemaFiles(_allDirectories));
             CreateProviders();
             RefreshVerbCache();
 
-            foreach (var dirPaths in _allDirectories)
+            foreach (var directory in _allDirectories)
             {
-                var fw = new FileNotify(dirPaths, watchForSchemaChanges);
+                var fw = new FileNotify(directory, watchForSchemaChanges);
                 _fileWatchers.Add(fw);
             }
         }
@@ -130,14 +130,10 @@ namespace ValteMex.InformationService.Core
         {
             dataProvider = null;
 
-            // The lock is re-entrant, so the inner lock on the same object only takes it again.
             lock (_thisLock)
             {
-                lock (_thisLock)
-                {
-                    if (!_schema.Providers.ContainsKey(providerName))
-                        return false;
-                }
+                if (!_schema.Providers.ContainsKey(providerName))
+                    return false;
 
                 // Lazily builds and caches a provider the schema names but the dictionary does not
                 // yet hold.
@@ -262,13 +258,13 @@ namespace ValteMex.InformationService.Core
         {
             lock (_thisLock)
             {
-                _schema = LoadSchemas(RetrieveSchemeFiles(_allDirectories));
+                _schema = LoadSchemas(RetrieveSchemaFiles(_allDirectories));
                 CreateProviders();
                 RefreshVerbCache();
             }
         }
 
-        private List<string> RetrieveSchemeFiles(HashSet<string> schemaDirectories)
+        private List<string> RetrieveSchemaFiles(HashSet<string> schemaDirectories)
         {
             var schemaFiles = new List<string>();
             foreach (string directory in schemaDirectories)
