@@ -23,8 +23,7 @@ namespace ValteMex.InformationService.Plugins
         {
             var pluginStore = new PluginStore(PluginStore.GetDefaultManifestRootPath());
             var baseAddress = ConfigurationManager.AppSettings.Get(InformationServiceBaseAddressKey);
-            var pluginManager = new PluginManager(pluginStore, baseAddress);
-            return pluginManager;
+            return new PluginManager(pluginStore, baseAddress);
         }
 
         internal PluginManager(IPluginStore pluginStore, string baseAddress)
@@ -74,26 +73,26 @@ namespace ValteMex.InformationService.Plugins
         private IList<RunningPlugin> StartPlugins(IEnumerable<PluginInfo> plugins)
         {
             var result = new List<RunningPlugin>();
-            foreach (var floatingPlugin in plugins)
+            foreach (var pluginInfo in plugins)
             {
                 // A plugin with no configuration file is skipped and logged, not treated as fatal.
-                if (File.Exists(floatingPlugin.ConfigurationFilePath))
+                if (File.Exists(pluginInfo.ConfigurationFilePath))
                 {
                     try
                     {
-                        var runningPlugin = RunningPlugin.Start(floatingPlugin, this.baseAddress);
+                        var runningPlugin = RunningPlugin.Start(pluginInfo, this.baseAddress);
                         result.Add(runningPlugin);
                     }
                     catch (Exception error)
                     {
-                        var message = "Error starting plugin " + floatingPlugin.Name;
+                        var message = "Error starting plugin " + pluginInfo.Name;
                         EventLogging.WriteEntry(message + "\n" + error.Message, EventLogEntryType.Error);
                         log.Error(message, error);
                     }
                 }
                 else
                 {
-                    log.ErrorFormat("Configuration file {0} for plugin {1} does not exist, so the plugin will not be loaded.", floatingPlugin.ConfigurationFilePath, floatingPlugin.Name);
+                    log.ErrorFormat("Configuration file {0} for plugin {1} does not exist, so the plugin will not be loaded.", pluginInfo.ConfigurationFilePath, pluginInfo.Name);
                 }
             }
 

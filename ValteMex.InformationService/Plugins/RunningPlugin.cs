@@ -73,23 +73,19 @@ namespace ValteMex.InformationService.Plugins
 
                 // this copies the current domain's permission setting.
                 // (arguably questionable)
-                var evidence = AppDomain.CurrentDomain.Evidence;
-                var evidence1 = new System.Security.Policy.Evidence(evidence);
+                var evidence = new System.Security.Policy.Evidence(AppDomain.CurrentDomain.Evidence);
 
                 // The domain name is derived from the plugin name, for example "domain-Orders".
                 string domainName = "domain-" + setup.ApplicationName;
-                AppDomain plugInDomain = AppDomain.CreateDomain(domainName, evidence1, setup);
-
-            return plugInDomain;
+                return AppDomain.CreateDomain(domainName, evidence, setup);
         }
 
         private InformationServiceService StartInformationService(AppDomain domain, string baseAddress)
         {
-            Type t = typeof(InformationServiceService);
+            Type serviceType = typeof(InformationServiceService);
 
             // create instance of is that lives in another domain
-            object o = domain.CreateInstanceFromAndUnwrap(t.Assembly.CodeBase, t.FullName);
-            InformationServiceService service = (InformationServiceService)o;
+            InformationServiceService service = (InformationServiceService)domain.CreateInstanceFromAndUnwrap(serviceType.Assembly.CodeBase, serviceType.FullName);
 
             log.Info("Starting service for " + pluginInfo.Name);
             
