@@ -28,8 +28,7 @@ namespace ValteMex.InformationService.Indications
         {
             // Columns are copied to an array so the scan keeps the column order fixed for its own
             // lifetime.
-            var propertiesArray = entityRef.Columns.ToArray();
-            return new IndicationsScanOp(propertiesArray);
+            return new IndicationsScanOp(entityRef.Columns.ToArray());
         }
     }
 }

@@ -34,8 +34,7 @@ namespace ValteMex.InformationService.MetadataProvider
 		{
 			// TScanOp must expose a public constructor taking (PropertyRef[], List<TEntity>);
 			// otherwise this fails at run time, not compile time.
-			var scanOp = (TScanOp)Activator.CreateInstance(typeof(TScanOp), referencedProperties, entities);
-			return scanOp;
+			return (TScanOp)Activator.CreateInstance(typeof(TScanOp), referencedProperties, entities);
 		}
 	}
 }

@@ -44,10 +44,10 @@ namespace ValteMex.InformationService.MetadataProvider
 
         public override IEnumerator<Tuple> GetEnumerator()
         {
-            foreach (Relationship gr in coll)
+            foreach (Relationship relationship in coll)
             {
                 // Relationships without a base type name produce no row at all.
-                if (!string.IsNullOrEmpty(gr.BaseTypeName))
+                if (!string.IsNullOrEmpty(relationship.BaseTypeName))
                 {
                     // The same tuple instance is reused and yielded for every row, so consumers
                     // must read its values before advancing the enumerator.
@@ -60,19 +60,19 @@ namespace ValteMex.InformationService.MetadataProvider
                             case PropertyID.Description:
                                 // Missing text is reported as DBNull rather than null so the query
                                 // layer sees a SQL-style null.
-                                tuple[i] = (object)gr.Description ?? DBNull.Value;
+                                tuple[i] = (object)relationship.Description ?? DBNull.Value;
                                 break;
                             case PropertyID.DisplayName:
-                                tuple[i] = (object)gr.DisplayName ?? DBNull.Value;
+                                tuple[i] = (object)relationship.DisplayName ?? DBNull.Value;
                                 break;
                             case PropertyID.InstanceType:
                                 tuple[i] = "Metadata.RelationshipReferencesTargetEntity";
                                 break;
                             case PropertyID.EntityName:
-                                tuple[i] = gr.Target.EntityTypeName;
+                                tuple[i] = relationship.Target.EntityTypeName;
                                 break;
                             case PropertyID.RelationshipName:
-                                tuple[i] = gr.FullName;
+                                tuple[i] = relationship.FullName;
                                 break;
                         }
                     }

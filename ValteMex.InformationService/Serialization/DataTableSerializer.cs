@@ -39,15 +39,15 @@ namespace ValteMex.InformationService.Serialization
                     throw new EntityQueryException(msg);
                 }
 
-                DataColumn c = table.Columns.Add(columns[i].Alias, type);
+                DataColumn dataColumn = table.Columns.Add(columns[i].Alias, type);
                 if (type.Equals(typeof(DateTime)))
                 {
-                    DateTimeKind col = ColumnTypeHelper.GetDateTimeKind(select, columns[i], schema);
-                    columnsWithDateTime.Add(i, col);
+                    DateTimeKind kind = ColumnTypeHelper.GetDateTimeKind(select, columns[i], schema);
+                    columnsWithDateTime.Add(i, kind);
                     // Each DateTime column holds its values in the kind the schema gives it, and
                     // each value is then tagged with that kind.
-                    c.DateTimeMode = col == DateTimeKind.Local ? DataSetDateTime.Local
-                        : col == DateTimeKind.Unspecified ? DataSetDateTime.Unspecified : DataSetDateTime.Utc;
+                    dataColumn.DateTimeMode = kind == DateTimeKind.Local ? DataSetDateTime.Local
+                        : kind == DateTimeKind.Unspecified ? DataSetDateTime.Unspecified : DataSetDateTime.Utc;
                 }
             }
 

@@ -73,9 +73,9 @@ namespace ValteMex.InformationService.Serialization
         /// </summary>
         public Object Serialize(QueryExpr query, ISchema schema, IQueryResultReader reader)
         {
-            System.Xml.XmlDocument d = new System.Xml.XmlDocument();
-            System.Xml.XmlElement retVal = d.CreateElement("QueryResult");
-            d.AppendChild(retVal);
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            System.Xml.XmlElement retVal = doc.CreateElement("QueryResult");
+            doc.AppendChild(retVal);
             
             // Only the first select statement and its first source are read; the cast throws if
             // that source is not an AliasedExpression.
@@ -113,7 +113,7 @@ namespace ValteMex.InformationService.Serialization
             {                
                 if (retVal != null)
                 { 
-                    XmlElement node = d.CreateElement(viewName);
+                    XmlElement node = doc.CreateElement(viewName);
                     retVal.AppendChild(node);
                     
                     for (int i = 0; i < reader.FieldCount; i++)
@@ -121,7 +121,7 @@ namespace ValteMex.InformationService.Serialization
                         string colName = ((AliasedExpression)columnExpressions[i]).Alias;
                         object colValue = reader.GetValue(i);
                         
-                        XmlElement colNode = d.CreateElement(colName);
+                        XmlElement colNode = doc.CreateElement(colName);
                         node.AppendChild(colNode);
 
                         string value;
@@ -402,15 +402,15 @@ namespace ValteMex.InformationService.Serialization
                     // When no element was made for this entity, an existing child of the same name
                     // is reused or an empty one created, so linked entities always have a parent
                     // node.
-                    XmlElement fodder = parent[entityName, IS20Namespace];
-                    if (fodder == null)
+                    XmlElement existingElement = parent[entityName, IS20Namespace];
+                    if (existingElement == null)
                     {
                         thisEntity = parent.OwnerDocument.CreateElement(entityName, IS20Namespace);
                         parent.AppendChild(thisEntity);
                     }
                     else
                     {
-                        thisEntity = fodder;
+                        thisEntity = existingElement;
                     }
                 }
 
