@@ -26,17 +26,14 @@ namespace ValteMex.InformationService.InProcessAdapter
             {
                 throw new ArgumentNullException("query");
             }
-            // The cast to object makes this a reference check, so an overloaded == on the contract
-            // type is not used.
-            if ((object)queryOptions == null)
+            if (queryOptions == null)
             {
                 throw new ArgumentNullException("queryOptions");
             }
 
             Core.QueryOutputFormat outputFormat = queryOptions.OutputFormat;
             // Only the output format is carried over into the core's own options type.
-            var queryOptions2 = new Core.QueryOptions(outputFormat);
-            return service.Query(query, queryOptions2);
+            return service.Query(query, new Core.QueryOptions(outputFormat));
         }
 
         public XmlElement Invoke(string entity, string verb, params XmlElement[] parameters)
@@ -62,7 +59,7 @@ namespace ValteMex.InformationService.InProcessAdapter
 
         public Message Query(QueryXmlRequest query)
         {
-            if ((object)query == null)
+            if (query == null)
             {
                 throw new ArgumentNullException("query");
             }
