@@ -72,7 +72,6 @@ namespace ValteMex.InformationService.Core
             {
                 ((IDisposable)results).Dispose();
             }
-            results = null;
             return data;
 
         }        

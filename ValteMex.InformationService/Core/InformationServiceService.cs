@@ -239,7 +239,6 @@ namespace ValteMex.InformationService.Core
                 if (host != null && host.State != CommunicationState.Closed)
                 {
                     host.Close();
-                    host = null;
                 }
             }
             catch

@@ -146,9 +146,7 @@ namespace ValteMex.InformationService.Verb
             writer.WriteEndElement();
             writer.WriteEndDocument();
             writer.Flush();
-            // This is the same stream the writer was created over. Rewinding it is needed before
-            // reading.
-            ms = (MemoryStream)writer.BaseStream;
+            // Rewinding the stream is needed before reading.
             ms.Position = 0;
             XmlDocument responseDocument = new XmlDocument();
             XmlReader xr = new XmlTextReader(ms);
