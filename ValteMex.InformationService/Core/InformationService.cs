@@ -72,7 +72,6 @@ namespace ValteMex.InformationService.Core
             {
                 ((IDisposable)results).Dispose();
             }
-            results = null;
             return data;
 
         }        
@@ -85,7 +84,7 @@ namespace ValteMex.InformationService.Core
             try
             {
                 EndpointInfo ep = GetEndpointInfo();
-                VerbExector executor;
+                VerbExecutor executor;
                 VerbExecutorContext context;
                 ep.Verbs.GetVerbContext(entity, verb, out executor, out context);
                 context.UnpackageParameters(parameters);
