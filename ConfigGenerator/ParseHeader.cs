@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace ConfigGenerator
@@ -26,7 +25,7 @@ namespace ConfigGenerator
             if (script_header != string.Empty)
             {
                 string[] lines = splitLines(script_header);
-                for (int line = 0; line < Enumerable.Count(lines); line++)
+                for (int line = 0; line < lines.Length; line++)
                 {
                     // Each line is tried against the markers in this order, and the first one that
                     // yields a body wins.
@@ -140,7 +139,7 @@ namespace ConfigGenerator
         }
 		private static int findNextItem(int startline, string[] lines){
 			int endline= -1;
-			for (int line= startline + 1; line < Enumerable.Count(lines); line++)
+			for (int line= startline + 1; line < lines.Length; line++)
 			{
 				try{
 					if (lines[line].Trim().StartsWith(".") || lines[line].Trim().StartsWith("*/"))
@@ -157,7 +156,6 @@ namespace ConfigGenerator
 		}
         private static string findHeader(string scriptText)
         {
-            string comment;
             int start = scriptText.IndexOf("/*");
             int end = scriptText.IndexOf("*/");
 
@@ -165,7 +163,7 @@ namespace ConfigGenerator
             int code = all_lower.IndexOf("script");
             if ((start != -1) && (end != -1) && (code != -1) && (start < code))
             {
-                return comment = scriptText.Substring(0, end + 2);
+                return scriptText.Substring(0, end + 2);
             }
             else
             {
