@@ -249,9 +249,8 @@ namespace ConfigGenerator
                 {
                     if ((i.tags.Contains(keyword)) || (_currentFilter == ""))
                     {
-                        string item_name = i.Title;
                         ListViewItem item = new ListViewItem();
-                        item.Text = item_name;
+                        item.Text = i.Title;
                         item.SubItems.Add(i.Author);
                         item.SubItems.Add(i.PubDate.ToUniversalTime().ToString());
                         item.ToolTipText = i.Tooltip;
@@ -530,7 +529,7 @@ namespace ConfigGenerator
             {
                 using (frmThwackCredentials newForm = new frmThwackCredentials())
                 {
-                    result = newForm.ShowDialog((IWin32Window)this);
+                    result = newForm.ShowDialog(this);
                     if (result == DialogResult.Cancel)
                         return result;
                 }
