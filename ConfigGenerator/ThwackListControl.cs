@@ -391,9 +391,9 @@ namespace ConfigGenerator
             }
         }
 
-        private HttpStatusCode DownloadApmTemplateFromThwack(string fileID, out string list)
+        private HttpStatusCode DownloadApmTemplateFromThwack(string fileID, out string script)
         {
-            list = null;
+            script = null;
             HttpStatusCode statusCode = 0;
             WebResponse response = null;
             try
@@ -420,15 +420,15 @@ namespace ConfigGenerator
 
                 response = request.GetResponse();
 
-                HttpWebResponse errResponse = response as HttpWebResponse;
-                if (null != errResponse)
+                HttpWebResponse httpResponse = response as HttpWebResponse;
+                if (null != httpResponse)
                 {
-                    statusCode = errResponse.StatusCode;
+                    statusCode = httpResponse.StatusCode;
                 }
 
                 Stream responseStream = response.GetResponseStream();
                 StreamReader responseStreamReader = new StreamReader(responseStream);
-                list = responseStreamReader.ReadToEnd();
+                script = responseStreamReader.ReadToEnd();
                 responseStreamReader.Close();
                 responseStream.Close();
             }
@@ -542,9 +542,9 @@ namespace ConfigGenerator
                 selectedThwackItem = selected.Tag as ThwackItem;
                 if (null != selectedThwackItem)
                 {
-                    string list = null;
-                    HttpStatusCode statusCode = DownloadApmTemplateFromThwack(selectedThwackItem.FileID.ToString(), out list);
-                    if (null == list)
+                    string script = null;
+                    HttpStatusCode statusCode = DownloadApmTemplateFromThwack(selectedThwackItem.FileID.ToString(), out script);
+                    if (null == script)
                     {
                         if (HttpStatusCode.InternalServerError == statusCode)
                         {
@@ -554,7 +554,7 @@ namespace ConfigGenerator
                     }
                     else
                     {
-                        configtemplate.ScriptContent = list;
+                        configtemplate.ScriptContent = script;
                         configtemplate.Name = selectedThwackItem.Title;
                         configtemplate.Description = selectedThwackItem.Description;
                         configtemplate.Tags = selectedThwackItem.tags;
