@@ -11,10 +11,10 @@ namespace Containers.Helpers
         {
             get
             {
-                string temp = ConfigurationManager.ConnectionStrings["OleDb"].ConnectionString;
-                temp = temp.Replace("Data Source='.\\ConfigGenerator.mdb", 
+                string connectionString = ConfigurationManager.ConnectionStrings["OleDb"].ConnectionString;
+                connectionString = connectionString.Replace("Data Source='.\\ConfigGenerator.mdb", 
                         "Data Source='" + DatabaseClass.DatabasePath);
-                return temp;
+                return connectionString;
             }
             set
             {
