@@ -249,9 +249,8 @@ namespace ConfigGenerator
                 {
                     if ((i.tags.Contains(keyword)) || (_currentFilter == ""))
                     {
-                        string item_name = i.Title;
                         ListViewItem item = new ListViewItem();
-                        item.Text = item_name;
+                        item.Text = i.Title;
                         item.SubItems.Add(i.Author);
                         item.SubItems.Add(i.PubDate.ToUniversalTime().ToString());
                         item.ToolTipText = i.Tooltip;
@@ -392,9 +391,9 @@ namespace ConfigGenerator
             }
         }
 
-        private HttpStatusCode DownloadApmTemplateFromThwack(string fileID, out string list)
+        private HttpStatusCode DownloadApmTemplateFromThwack(string fileID, out string script)
         {
-            list = null;
+            script = null;
             HttpStatusCode statusCode = 0;
             WebResponse response = null;
             try
@@ -421,15 +420,15 @@ namespace ConfigGenerator
 
                 response = request.GetResponse();
 
-                HttpWebResponse errResponse = response as HttpWebResponse;
-                if (null != errResponse)
+                HttpWebResponse httpResponse = response as HttpWebResponse;
+                if (null != httpResponse)
                 {
-                    statusCode = errResponse.StatusCode;
+                    statusCode = httpResponse.StatusCode;
                 }
 
                 Stream responseStream = response.GetResponseStream();
                 StreamReader responseStreamReader = new StreamReader(responseStream);
-                list = responseStreamReader.ReadToEnd();
+                script = responseStreamReader.ReadToEnd();
                 responseStreamReader.Close();
                 responseStream.Close();
             }
@@ -530,7 +529,7 @@ namespace ConfigGenerator
             {
                 using (frmThwackCredentials newForm = new frmThwackCredentials())
                 {
-                    result = newForm.ShowDialog((IWin32Window)this);
+                    result = newForm.ShowDialog(this);
                     if (result == DialogResult.Cancel)
                         return result;
                 }
@@ -543,9 +542,9 @@ namespace ConfigGenerator
                 selectedThwackItem = selected.Tag as ThwackItem;
                 if (null != selectedThwackItem)
                 {
-                    string list = null;
-                    HttpStatusCode statusCode = DownloadApmTemplateFromThwack(selectedThwackItem.FileID.ToString(), out list);
-                    if (null == list)
+                    string script = null;
+                    HttpStatusCode statusCode = DownloadApmTemplateFromThwack(selectedThwackItem.FileID.ToString(), out script);
+                    if (null == script)
                     {
                         if (HttpStatusCode.InternalServerError == statusCode)
                         {
@@ -555,7 +554,7 @@ namespace ConfigGenerator
                     }
                     else
                     {
-                        configtemplate.ScriptContent = list;
+                        configtemplate.ScriptContent = script;
                         configtemplate.Name = selectedThwackItem.Title;
                         configtemplate.Description = selectedThwackItem.Description;
                         configtemplate.Tags = selectedThwackItem.tags;
