@@ -148,7 +148,8 @@ namespace ValteMex.InformationService.DataProviders
                             {
                                 // Char columns arrive as strings and only the first character is
                                 // kept; an empty string has none and is read as null.
-                                tuple[i] = dataReader.IsDBNull(i) || dataReader.GetString(i).Length == 0 ? System.DBNull.Value : (object)dataReader.GetString(i)[0];
+                                string text = dataReader.IsDBNull(i) ? string.Empty : dataReader.GetString(i);
+                                tuple[i] = text.Length == 0 ? System.DBNull.Value : (object)text[0];
                             }
                             else
                             {

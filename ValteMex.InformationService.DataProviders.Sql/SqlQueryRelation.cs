@@ -111,7 +111,8 @@ namespace ValteMex.InformationService.DataProviders
                                     // is kept; an empty string has none and is read as null.
                                     if (tuple.GetTypeInformation(i) == ValteMex.Data.Utility.TypeInformation.Char)
                                     {
-                                        tuple[i] = reader.IsDBNull(i) || reader.GetString(i).Length == 0 ? DBNull.Value : (object)reader.GetString(i)[0];//we are getting varchar instead of char
+                                        string text = reader.IsDBNull(i) ? string.Empty : reader.GetString(i);
+                                        tuple[i] = text.Length == 0 ? DBNull.Value : (object)text[0];//we are getting varchar instead of char
                                     }
                                     else
                                     {
